@@ -67,6 +67,8 @@ public class BoxingUIEpic : AbsUIEpic {
 		public static string CareerDone = "CareerDone";
 
 		public static string GymPauseGuide = "GymPauseGuide";
+
+		public static string Black = "black";
 	}
 
 	/// <summary>

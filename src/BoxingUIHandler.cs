@@ -189,7 +189,7 @@ public class BoxingUIHandler : UIHandler
 			break;
 		
 		case "btn_ss_next":
-			SceneAdapter sceneAdapter=GameObjectPool.GetInstance().FindComponent<SceneAdapter>("Scene");
+			UISceneSelector sceneAdapter=GameObjectPool.GetInstance().FindComponent<UISceneSelector>("Scene");
 			UIGallery uiGallery=GameObjectPool.GetInstance().FindComponent<UIGallery>("scene_uigallery");
 			// Reads the ring at the gallery's current index. A locked ring posts a locked event in
 			// place of moving on to boxer selection.
@@ -386,7 +386,7 @@ public class BoxingUIHandler : UIHandler
 			ret=true;
 			break;
 		case "btn_credits":
-			Debug.Log("");
+			Assist (BoxingUIEpic.CharacterName.Credits);
 			ret=true;
 			break;
 		case "close_credits":

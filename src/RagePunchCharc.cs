@@ -31,9 +31,7 @@ public class RagePunchCharc : BoxingUIMinister
 	
 	public override void Retire(AbsUIEpic epic, AbsUIDominator dominator, object info)
 	{
-		// OnShowState is passed here too, so reaching ShowComplete on close would show the popup
-		// again.
-		BoxingUIEpic.RunUICommand(GoName(), "leftPanelOut",OnShowState);
+		BoxingUIEpic.RunUICommand(GoName(), "leftPanelOut",OnHideState);
 
 		SingletonScript<Commander>.GetInstance().Execute(new BoxerRagePunch(false));
 	}

@@ -47,9 +47,8 @@ public class RoundRestState : BoxingFSMState {
                     
                     string textureName;
                     // The sign shows CurrentRound + 2, zero-padded to two digits: round 3 gives
-                    // Brand_05, round 8 gives Brand_10, round 9 gives Brand_11. Up to round 8 the
-                    // padding is "0" plus the number, so round 8 becomes "Brand_010".
-                    if(RoundManager.GetInstance().CurrentRound <= 8) {
+                    // Brand_05, round 8 gives Brand_10, round 9 gives Brand_11.
+                    if(RoundManager.GetInstance().CurrentRound < 8) {
                         textureName = "Brand_0" + (RoundManager.GetInstance().CurrentRound + 2).ToString();
                     } else {
                         textureName = "Brand_" + (RoundManager.GetInstance().CurrentRound + 2).ToString();

@@ -31,7 +31,7 @@ public class SkillCharc : BoxingUIMinister
 	
 	public override void Retire(AbsUIEpic epic, AbsUIDominator dominator, object info)
 	{
-        BoxingUIEpic.RunUICommand(GoName(), "leftPanelOut", OnShowState);
+        BoxingUIEpic.RunUICommand(GoName(), "leftPanelOut", OnHideState);
 		
 		// On closing, a fixed value of 1 is passed along with false.
 		SingletonScript<Commander>.GetInstance().Execute(new BoxerSkill(false, 1));

@@ -1,0 +1,14 @@
+public class RateShow : BoxingCommand
+{
+    private bool show;
+
+    public RateShow(bool show)
+    {
+        this.show = show;
+    }
+
+    public override void Execute(Commander commander, object obj)
+    {
+        OnExecuteEnd(commander, obj);
+    }
+}

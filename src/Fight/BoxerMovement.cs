@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class BoxerMovement : MonoBehaviour
+{
+    public bool isEnable;
+}

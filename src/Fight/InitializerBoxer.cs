@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class InitializerBoxer : MonoBehaviour
+{
+    public BoxerInfo boxerInfo;
+
+    public void Init()
+    {
+    }
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class LookAt : MonoBehaviour
+{
+    public GameObject location;
+    public GameObject target;
+}

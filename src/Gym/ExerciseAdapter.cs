@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class ExerciseAdapter : MonoBehaviour
+{
+    public GymExercise gymExercise;
+}

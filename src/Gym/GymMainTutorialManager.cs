@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class GymMainTutorialManager : MonoBehaviour
+{
+    public void PlayingTutorial()
+    {
+    }
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class QuickTap : MonoBehaviour
+{
+    public bool isRunning;
+}

@@ -1,0 +1,4 @@
+public class BoxingBoxerScene
+{
+    public const string NAME = "BoxingBoxer";
+}

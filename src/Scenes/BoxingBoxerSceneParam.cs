@@ -1,0 +1,4 @@
+public class BoxingBoxerSceneParam : BoxingSceneParam
+{
+    public SceneType sceneType;
+}

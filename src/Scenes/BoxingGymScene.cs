@@ -1,0 +1,4 @@
+public class BoxingGymScene
+{
+    public const string NAME = "BoxingGym";
+}

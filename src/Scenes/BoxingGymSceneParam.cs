@@ -1,0 +1,4 @@
+public class BoxingGymSceneParam : BoxingSceneParam
+{
+    public GymExercise.ExerciseType exerciseType;
+}

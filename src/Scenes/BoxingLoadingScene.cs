@@ -1,0 +1,4 @@
+public class BoxingLoadingScene
+{
+    public const string NAME = "BoxingLoading";
+}

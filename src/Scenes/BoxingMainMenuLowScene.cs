@@ -1,0 +1,4 @@
+public class BoxingMainMenuLowScene
+{
+    public const string NAME = "BoxingMainMenuLow";
+}

@@ -1,0 +1,4 @@
+public class BoxingMainMenuParam : BoxingSceneParam
+{
+    public SceneType sceneType;
+}

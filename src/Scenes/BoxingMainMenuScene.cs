@@ -1,0 +1,4 @@
+public class BoxingMainMenuScene
+{
+    public const string NAME = "BoxingMainMenu";
+}

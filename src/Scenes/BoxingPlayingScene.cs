@@ -1,0 +1,4 @@
+public class BoxingPlayingScene
+{
+    public const string NAME = "BoxingPlaying";
+}

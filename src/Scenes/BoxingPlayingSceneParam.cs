@@ -1,0 +1,9 @@
+using Jalrinor.Excel.Json;
+
+public class BoxingPlayingSceneParam : BoxingSceneParam
+{
+    public SceneType sceneType;
+    public Career career;
+    public BoxerInfo player1Info;
+    public BoxerInfo player2Info;
+}

@@ -1,0 +1,4 @@
+public class BoxingSelectBoxerScene
+{
+    public const string NAME = "BoxingSelectBoxer";
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class SkillPunchAdapter : MonoBehaviour
+{
+    public void UpdateSkillPunch()
+    {
+    }
+}

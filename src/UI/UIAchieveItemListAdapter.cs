@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class UIAchieveItemListAdapter : MonoBehaviour
+{
+    public int achieveCount;
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class UIBoxingToggle : MonoBehaviour
+{
+    public void SetState(bool on)
+    {
+    }
+}
