@@ -5,17 +5,17 @@ using Jalrinor.Excel.Json;
 /// </summary>
 public class BoxerInfo
 {
-    public Boxer boxer;
-    public string Name;
-    public float Health;
-    public float CurrentHealth;
-    public int clinchCount;
+	public Boxer boxer;
+	public string Name;
+	public float Health;
+	public float CurrentHealth;
+	public int clinchCount;
 
-    public BoxerInfo(Boxer boxer)
-    {
-        this.boxer = boxer;
-        Name = boxer.Name;
-        Health = boxer.Health;
-        CurrentHealth = boxer.Health;
-    }
+	public BoxerInfo(Boxer boxer)
+	{
+		this.boxer = boxer;
+		Name = boxer.Name;
+		Health = boxer.Health;
+		CurrentHealth = boxer.Health;
+	}
 }

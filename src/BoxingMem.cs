@@ -5,8 +5,8 @@ using Jalrinor.Cs;
 /// </summary>
 public class BoxingMem : Singleton<BoxingMem>
 {
-    public bool showCareer;
-    public bool firstOpen;
-    public bool firstAd = true;
-    public int playTimes;
+	public bool showCareer;
+	public bool firstOpen;
+	public bool firstAd = true;
+	public int playTimes;
 }

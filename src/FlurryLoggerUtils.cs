@@ -5,40 +5,40 @@ using Jalrinor.Cs;
 /// </summary>
 public class FlurryLoggerUtils : Singleton<FlurryLoggerUtils>
 {
-    public static string buyType;
+	public static string buyType;
 
-    public bool play_first;
-    public bool mainmenu_first;
-    public int login_day;
+	public bool play_first;
+	public bool mainmenu_first;
+	public int login_day;
 
-    public int LimitedTimeLeft()
-    {
-        return 0;
-    }
+	public int LimitedTimeLeft()
+	{
+		return 0;
+	}
 
-    public void Purchased(string currency, int count, string price)
-    {
-    }
+	public void Purchased(string currency, int count, string price)
+	{
+	}
 
-    public void Consume(string currency, int count, string item)
-    {
-    }
+	public void Consume(string currency, int count, string item)
+	{
+	}
 
-    public void Out(string currency, int count, string source)
-    {
-    }
+	public void Out(string currency, int count, string source)
+	{
+	}
 
-    public int CareerIndex()
-    {
-        return 0;
-    }
+	public int CareerIndex()
+	{
+		return 0;
+	}
 
-    public bool GetCareerWin(int career)
-    {
-        return false;
-    }
+	public bool GetCareerWin(int career)
+	{
+		return false;
+	}
 
-    public void SetCareerWin(int career)
-    {
-    }
+	public void SetCareerWin(int career)
+	{
+	}
 }

@@ -3,15 +3,15 @@
 /// </summary>
 public static class GlobalHelper
 {
-    // A clinch release heals the pusher by its health times ClinchHPRatio, times ClinchDecay for
-    // each earlier clinch.
-    public static float ClinchHPRatio = 0.1f;
-    public static float ClinchDecay = 0.5f;
+	// A clinch release heals the pusher by its health times ClinchHPRatio, times ClinchDecay for
+	// each earlier clinch.
+	public static float ClinchHPRatio = 0.1f;
+	public static float ClinchDecay = 0.5f;
 
-    // Bucks prices.
-    public static float RefillEnergyBucks = 5f;
-    public static float UnlockSkillSlotBucks = 10f;
+	// Bucks prices.
+	public static float RefillEnergyBucks = 5f;
+	public static float UnlockSkillSlotBucks = 10f;
 
-    // Share of the opponent's AwardCoins paid for a loss or a draw.
-    public static float PrizeCoefLose = 0.5f;
+	// Share of the opponent's AwardCoins paid for a loss or a draw.
+	public static float PrizeCoefLose = 0.5f;
 }

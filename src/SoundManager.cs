@@ -5,15 +5,15 @@ using Jalrinor.Cs;
 /// </summary>
 public class SoundManager : Singleton<SoundManager>
 {
-    public void PlayEffect(string name)
-    {
-    }
+	public void PlayEffect(string name)
+	{
+	}
 
-    public void StopEffect(string name)
-    {
-    }
+	public void StopEffect(string name)
+	{
+	}
 
-    public void CheckAndPlay()
-    {
-    }
+	public void CheckAndPlay()
+	{
+	}
 }

@@ -3,5 +3,5 @@
 /// </summary>
 public static class SysInfoManager
 {
-    public static bool SysLevelHigh;
+	public static bool SysLevelHigh;
 }

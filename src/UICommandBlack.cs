@@ -3,5 +3,5 @@
 /// </summary>
 public class UICommandBlack
 {
-    public const string NAME = "blackIn";
+	public const string NAME = "blackIn";
 }

@@ -11,38 +11,38 @@ using Xunit;
 /// </summary>
 public abstract class GameTest : IDisposable
 {
-    protected readonly string data = Path.Combine(Path.GetTempPath(), "boxing-test-" + Guid.NewGuid().ToString("N"));
+	protected readonly string data = Path.Combine(Path.GetTempPath(), "boxing-test-" + Guid.NewGuid().ToString("N"));
 
-    protected void Start(string level = "BoxingMainMenu")
-    {
-        Game.Start(data, level);
-    }
+	protected void Start(string level = "BoxingMainMenu")
+	{
+		Game.Start(data, level);
+	}
 
-    protected void Run(params string[] lines)
-    {
-        foreach (string line in lines) Game.Run(line);
-    }
+	protected void Run(params string[] lines)
+	{
+		foreach (string line in lines) Game.Run(line);
+	}
 
-    protected static bool Shown(string name)
-    {
-        return Game.Shown(name);
-    }
+	protected static bool Shown(string name)
+	{
+		return Game.Shown(name);
+	}
 
-    protected static T Find<T>(string name) where T : Component
-    {
-        return GameObjectPool.GetInstance().FindComponent<T>(name);
-    }
+	protected static T Find<T>(string name) where T : Component
+	{
+		return GameObjectPool.GetInstance().FindComponent<T>(name);
+	}
 
-    protected static bool Logged(string line)
-    {
-        return Host.Log.Contains(line);
-    }
+	protected static bool Logged(string line)
+	{
+		return Host.Log.Contains(line);
+	}
 
-    public void Dispose()
-    {
-        BoxingSqlite.GetInstance().CloseConnection();
-        Host.Reset();
-        Microsoft.Data.Sqlite.SqliteConnection.ClearAllPools();
-        if (Directory.Exists(data)) Directory.Delete(data, true);
-    }
+	public void Dispose()
+	{
+		BoxingSqlite.GetInstance().CloseConnection();
+		Host.Reset();
+		Microsoft.Data.Sqlite.SqliteConnection.ClearAllPools();
+		if (Directory.Exists(data)) Directory.Delete(data, true);
+	}
 }

@@ -1,14 +1,14 @@
 public class BoxerTraining : BoxingCommand
 {
-    private GymExercise.ExerciseType exerciseType;
+	private GymExercise.ExerciseType exerciseType;
 
-    public BoxerTraining(GymExercise.ExerciseType exerciseType)
-    {
-        this.exerciseType = exerciseType;
-    }
+	public BoxerTraining(GymExercise.ExerciseType exerciseType)
+	{
+		this.exerciseType = exerciseType;
+	}
 
-    public override void Execute(Commander commander, object obj)
-    {
-        OnExecuteEnd(commander, obj);
-    }
+	public override void Execute(Commander commander, object obj)
+	{
+		OnExecuteEnd(commander, obj);
+	}
 }

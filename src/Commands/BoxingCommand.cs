@@ -3,5 +3,5 @@
 /// </summary>
 public abstract class BoxingCommand : AbsCommand
 {
-    protected GameObjectPool goPool = GameObjectPool.GetInstance();
+	protected GameObjectPool goPool = GameObjectPool.GetInstance();
 }

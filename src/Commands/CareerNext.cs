@@ -1,14 +1,14 @@
 public class CareerNext : BoxingCommand
 {
-    private bool next;
+	private bool next;
 
-    public CareerNext(bool next)
-    {
-        this.next = next;
-    }
+	public CareerNext(bool next)
+	{
+		this.next = next;
+	}
 
-    public override void Execute(Commander commander, object obj)
-    {
-        OnExecuteEnd(commander, obj);
-    }
+	public override void Execute(Commander commander, object obj)
+	{
+		OnExecuteEnd(commander, obj);
+	}
 }

@@ -1,14 +1,14 @@
 public class OptionsShow : BoxingCommand
 {
-    private bool show;
+	private bool show;
 
-    public OptionsShow(bool show)
-    {
-        this.show = show;
-    }
+	public OptionsShow(bool show)
+	{
+		this.show = show;
+	}
 
-    public override void Execute(Commander commander, object obj)
-    {
-        OnExecuteEnd(commander, obj);
-    }
+	public override void Execute(Commander commander, object obj)
+	{
+		OnExecuteEnd(commander, obj);
+	}
 }

@@ -1,7 +1,7 @@
 public class Player2Left : BoxingCommand
 {
-    public override void Execute(Commander commander, object obj)
-    {
-        OnExecuteEnd(commander, obj);
-    }
+	public override void Execute(Commander commander, object obj)
+	{
+		OnExecuteEnd(commander, obj);
+	}
 }

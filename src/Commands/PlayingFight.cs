@@ -1,16 +1,16 @@
 public class PlayingFight : BoxingCommand
 {
-    private bool show;
-    private bool anim;
+	private bool show;
+	private bool anim;
 
-    public PlayingFight(bool show, bool anim)
-    {
-        this.show = show;
-        this.anim = anim;
-    }
+	public PlayingFight(bool show, bool anim)
+	{
+		this.show = show;
+		this.anim = anim;
+	}
 
-    public override void Execute(Commander commander, object obj)
-    {
-        OnExecuteEnd(commander, obj);
-    }
+	public override void Execute(Commander commander, object obj)
+	{
+		OnExecuteEnd(commander, obj);
+	}
 }

@@ -1,16 +1,16 @@
 public class PlayingRoundStats : BoxingCommand
 {
-    private bool show;
-    private bool anim;
+	private bool show;
+	private bool anim;
 
-    public PlayingRoundStats(bool show, bool anim)
-    {
-        this.show = show;
-        this.anim = anim;
-    }
+	public PlayingRoundStats(bool show, bool anim)
+	{
+		this.show = show;
+		this.anim = anim;
+	}
 
-    public override void Execute(Commander commander, object obj)
-    {
-        OnExecuteEnd(commander, obj);
-    }
+	public override void Execute(Commander commander, object obj)
+	{
+		OnExecuteEnd(commander, obj);
+	}
 }

@@ -1,14 +1,14 @@
 public class ProfileChoose : BoxingCommand
 {
-    private int page;
+	private int page;
 
-    public ProfileChoose(int page)
-    {
-        this.page = page;
-    }
+	public ProfileChoose(int page)
+	{
+		this.page = page;
+	}
 
-    public override void Execute(Commander commander, object obj)
-    {
-        OnExecuteEnd(commander, obj);
-    }
+	public override void Execute(Commander commander, object obj)
+	{
+		OnExecuteEnd(commander, obj);
+	}
 }

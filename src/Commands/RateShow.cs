@@ -1,14 +1,14 @@
 public class RateShow : BoxingCommand
 {
-    private bool show;
+	private bool show;
 
-    public RateShow(bool show)
-    {
-        this.show = show;
-    }
+	public RateShow(bool show)
+	{
+		this.show = show;
+	}
 
-    public override void Execute(Commander commander, object obj)
-    {
-        OnExecuteEnd(commander, obj);
-    }
+	public override void Execute(Commander commander, object obj)
+	{
+		OnExecuteEnd(commander, obj);
+	}
 }

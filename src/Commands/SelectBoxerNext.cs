@@ -1,11 +1,11 @@
 public class SelectBoxerNext : BoxingCommand
 {
-    public override void Execute(Commander commander, object obj)
-    {
-        OnExecuteEnd(commander, obj);
-    }
+	public override void Execute(Commander commander, object obj)
+	{
+		OnExecuteEnd(commander, obj);
+	}
 
-    public static void BoxerLocked(BoxerInfo boxerInfo)
-    {
-    }
+	public static void BoxerLocked(BoxerInfo boxerInfo)
+	{
+	}
 }

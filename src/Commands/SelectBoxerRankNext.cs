@@ -2,15 +2,15 @@ using Jalrinor.UI;
 
 public class SelectBoxerRankNext : BoxingCommand
 {
-    private UIEvent uiEvent;
+	private UIEvent uiEvent;
 
-    public SelectBoxerRankNext(UIEvent uiEvent)
-    {
-        this.uiEvent = uiEvent;
-    }
+	public SelectBoxerRankNext(UIEvent uiEvent)
+	{
+		this.uiEvent = uiEvent;
+	}
 
-    public override void Execute(Commander commander, object obj)
-    {
-        OnExecuteEnd(commander, obj);
-    }
+	public override void Execute(Commander commander, object obj)
+	{
+		OnExecuteEnd(commander, obj);
+	}
 }

@@ -2,15 +2,15 @@ using Jalrinor.UI;
 
 public class TutorialReward : BoxingCommand
 {
-    private UIEvent uiEvent;
+	private UIEvent uiEvent;
 
-    public TutorialReward(UIEvent uiEvent)
-    {
-        this.uiEvent = uiEvent;
-    }
+	public TutorialReward(UIEvent uiEvent)
+	{
+		this.uiEvent = uiEvent;
+	}
 
-    public override void Execute(Commander commander, object obj)
-    {
-        OnExecuteEnd(commander, obj);
-    }
+	public override void Execute(Commander commander, object obj)
+	{
+		OnExecuteEnd(commander, obj);
+	}
 }

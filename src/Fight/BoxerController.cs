@@ -5,15 +5,15 @@ using UnityEngine;
 /// </summary>
 public class BoxerController : MonoBehaviour
 {
-    public BoxerInfo boxerInfo;
+	public BoxerInfo boxerInfo;
 
-    public BoxerInfo BoxerInfo
-    {
-        get { return boxerInfo; }
-        set { boxerInfo = value; }
-    }
+	public BoxerInfo BoxerInfo
+	{
+		get { return boxerInfo; }
+		set { boxerInfo = value; }
+	}
 
-    public BoxerController Opponent { get; set; }
+	public BoxerController Opponent { get; set; }
 
-    public bool IsEnable { get; set; }
+	public bool IsEnable { get; set; }
 }

@@ -2,5 +2,5 @@ using UnityEngine;
 
 public class BoxerMovement : MonoBehaviour
 {
-    public bool isEnable;
+	public bool isEnable;
 }

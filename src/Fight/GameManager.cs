@@ -6,31 +6,31 @@ using UnityEngine;
 /// </summary>
 public class GameManager : MonoBehaviour, IFSMManager
 {
-    public static Vector3 player1RestPosition;
-    public static Vector3 player2RestPosition;
-    public static Vector3 player2WaitingPosition;
+	public static Vector3 player1RestPosition;
+	public static Vector3 player2RestPosition;
+	public static Vector3 player2WaitingPosition;
 
-    private static GameManager sInstance;
+	private static GameManager sInstance;
 
-    public GameObject roundCamera;
+	public GameObject roundCamera;
 
-    public static GameManager GetInstance()
-    {
-        return sInstance;
-    }
+	public static GameManager GetInstance()
+	{
+		return sInstance;
+	}
 
-    public BoxingGameInfo gameInfo
-    {
-        get { return BoxingGameInfo.GetInstance(); }
-    }
+	public BoxingGameInfo gameInfo
+	{
+		get { return BoxingGameInfo.GetInstance(); }
+	}
 
-    public BoxingPlayingSceneParam SceneParam
-    {
-        get { return BoxingSceneParam.Get(BoxingPlayingScene.NAME) as BoxingPlayingSceneParam; }
-    }
+	public BoxingPlayingSceneParam SceneParam
+	{
+		get { return BoxingSceneParam.Get(BoxingPlayingScene.NAME) as BoxingPlayingSceneParam; }
+	}
 
-    void Awake()
-    {
-        sInstance = this;
-    }
+	void Awake()
+	{
+		sInstance = this;
+	}
 }

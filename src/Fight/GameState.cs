@@ -1,5 +1,5 @@
 public enum GameState
 {
-    None,
-    Rest
+	None,
+	Rest
 }

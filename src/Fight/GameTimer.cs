@@ -3,7 +3,7 @@
 /// </summary>
 public static class GameTimer
 {
-    public static void TimeScale(float scale)
-    {
-    }
+	public static void TimeScale(float scale)
+	{
+	}
 }

@@ -2,9 +2,9 @@ using UnityEngine;
 
 public class InitializerBoxer : MonoBehaviour
 {
-    public BoxerInfo boxerInfo;
+	public BoxerInfo boxerInfo;
 
-    public void Init()
-    {
-    }
+	public void Init()
+	{
+	}
 }

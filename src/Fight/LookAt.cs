@@ -2,6 +2,6 @@ using UnityEngine;
 
 public class LookAt : MonoBehaviour
 {
-    public GameObject location;
-    public GameObject target;
+	public GameObject location;
+	public GameObject target;
 }

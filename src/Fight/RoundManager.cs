@@ -7,8 +7,8 @@ using Jalrinor.Cs;
 /// </summary>
 public class RoundManager : Singleton<RoundManager>
 {
-    public int CurrentRound;
-    public List<RoundStats> FinalStats = new List<RoundStats>();
-    public List<Referee> Referees = new List<Referee>();
-    public RoundStats.Result finalResult;
+	public int CurrentRound;
+	public List<RoundStats> FinalStats = new List<RoundStats>();
+	public List<Referee> Referees = new List<Referee>();
+	public RoundStats.Result finalResult;
 }

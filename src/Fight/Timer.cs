@@ -5,5 +5,5 @@ using UnityEngine;
 /// </summary>
 public class Timer : MonoBehaviour
 {
-    public bool isRunning;
+	public bool isRunning;
 }

@@ -2,5 +2,5 @@ using UnityEngine;
 
 public class ExerciseAdapter : MonoBehaviour
 {
-    public GymExercise gymExercise;
+	public GymExercise gymExercise;
 }

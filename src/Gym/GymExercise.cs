@@ -5,20 +5,20 @@ using UnityEngine;
 /// </summary>
 public class GymExercise : MonoBehaviour
 {
-    public enum ExerciseType
-    {
-        Sandbag,
-        ReflexBag,
-        Squat
-    }
+	public enum ExerciseType
+	{
+		Sandbag,
+		ReflexBag,
+		Squat
+	}
 
-    public bool Enable { get; protected set; }
+	public bool Enable { get; protected set; }
 
-    public void PauseExercise()
-    {
-    }
+	public void PauseExercise()
+	{
+	}
 
-    public void ContinueExercise()
-    {
-    }
+	public void ContinueExercise()
+	{
+	}
 }

@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class GymMainTutorialManager : MonoBehaviour
 {
-    public void PlayingTutorial()
-    {
-    }
+	public void PlayingTutorial()
+	{
+	}
 }

@@ -2,5 +2,5 @@ using UnityEngine;
 
 public class QuickTap : MonoBehaviour
 {
-    public bool isRunning;
+	public bool isRunning;
 }

@@ -1,4 +1,4 @@
 public class BoxingBoxerScene
 {
-    public const string NAME = "BoxingBoxer";
+	public const string NAME = "BoxingBoxer";
 }

@@ -1,4 +1,4 @@
 public class BoxingBoxerSceneParam : BoxingSceneParam
 {
-    public SceneType sceneType;
+	public SceneType sceneType;
 }

@@ -1,4 +1,4 @@
 public class BoxingGymScene
 {
-    public const string NAME = "BoxingGym";
+	public const string NAME = "BoxingGym";
 }

@@ -1,4 +1,4 @@
 public class BoxingGymSceneParam : BoxingSceneParam
 {
-    public GymExercise.ExerciseType exerciseType;
+	public GymExercise.ExerciseType exerciseType;
 }

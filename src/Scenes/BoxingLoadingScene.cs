@@ -1,4 +1,4 @@
 public class BoxingLoadingScene
 {
-    public const string NAME = "BoxingLoading";
+	public const string NAME = "BoxingLoading";
 }

@@ -1,4 +1,4 @@
 public class BoxingMainMenuLowScene
 {
-    public const string NAME = "BoxingMainMenuLow";
+	public const string NAME = "BoxingMainMenuLow";
 }

@@ -1,4 +1,4 @@
 public class BoxingMainMenuParam : BoxingSceneParam
 {
-    public SceneType sceneType;
+	public SceneType sceneType;
 }

@@ -1,4 +1,4 @@
 public class BoxingMainMenuScene
 {
-    public const string NAME = "BoxingMainMenu";
+	public const string NAME = "BoxingMainMenu";
 }

@@ -1,4 +1,4 @@
 public class BoxingPlayingScene
 {
-    public const string NAME = "BoxingPlaying";
+	public const string NAME = "BoxingPlaying";
 }

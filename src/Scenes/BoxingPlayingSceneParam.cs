@@ -2,8 +2,8 @@ using Jalrinor.Excel.Json;
 
 public class BoxingPlayingSceneParam : BoxingSceneParam
 {
-    public SceneType sceneType;
-    public Career career;
-    public BoxerInfo player1Info;
-    public BoxerInfo player2Info;
+	public SceneType sceneType;
+	public Career career;
+	public BoxerInfo player1Info;
+	public BoxerInfo player2Info;
 }

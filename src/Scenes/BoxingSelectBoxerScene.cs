@@ -1,4 +1,4 @@
 public class BoxingSelectBoxerScene
 {
-    public const string NAME = "BoxingSelectBoxer";
+	public const string NAME = "BoxingSelectBoxer";
 }

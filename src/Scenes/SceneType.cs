@@ -3,10 +3,10 @@
 /// </summary>
 public enum SceneType
 {
-    QuickPlay,
-    Career,
-    CareerLoop,
-    FinalStats,
-    Gym,
-    Profile
+	QuickPlay,
+	Career,
+	CareerLoop,
+	FinalStats,
+	Gym,
+	Profile
 }

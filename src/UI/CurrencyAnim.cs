@@ -3,10 +3,10 @@ using UnityEngine;
 
 public class CurrencyAnim : MonoBehaviour
 {
-    public class CurrencyAnimEvent : IEvent
-    {
-        public UIAnchor anchor;
-        public string currency;
-        public int currencyCount;
-    }
+	public class CurrencyAnimEvent : IEvent
+	{
+		public UIAnchor anchor;
+		public string currency;
+		public int currencyCount;
+	}
 }

@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class SkillPunchAdapter : MonoBehaviour
 {
-    public void UpdateSkillPunch()
-    {
-    }
+	public void UpdateSkillPunch()
+	{
+	}
 }

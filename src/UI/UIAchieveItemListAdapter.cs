@@ -2,5 +2,5 @@ using UnityEngine;
 
 public class UIAchieveItemListAdapter : MonoBehaviour
 {
-    public int achieveCount;
+	public int achieveCount;
 }

@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class UIBoxingToggle : MonoBehaviour
 {
-    public void SetState(bool on)
-    {
-    }
+	public void SetState(bool on)
+	{
+	}
 }

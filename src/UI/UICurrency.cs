@@ -5,5 +5,5 @@ using UnityEngine;
 /// </summary>
 public class UICurrency : MonoBehaviour
 {
-    public object currency;
+	public object currency;
 }

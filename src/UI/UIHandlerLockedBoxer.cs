@@ -4,13 +4,13 @@ using Jalrinor.UI;
 
 public class UIHandlerLockedBoxer : UIHandler
 {
-    public class LockedBoxerEvent : IEvent
-    {
-        public bool close;
-    }
+	public class LockedBoxerEvent : IEvent
+	{
+		public bool close;
+	}
 
-    protected override bool OnHandleAction(UIAction uiAction, string actionValue, UIEvent uiEvent)
-    {
-        return false;
-    }
+	protected override bool OnHandleAction(UIAction uiAction, string actionValue, UIEvent uiEvent)
+	{
+		return false;
+	}
 }

@@ -4,13 +4,13 @@ using Jalrinor.UI;
 
 public class UIHandlerLockedCareer : UIHandler
 {
-    public class LockedCareerEvent : IEvent
-    {
-        public bool close;
-    }
+	public class LockedCareerEvent : IEvent
+	{
+		public bool close;
+	}
 
-    protected override bool OnHandleAction(UIAction uiAction, string actionValue, UIEvent uiEvent)
-    {
-        return false;
-    }
+	protected override bool OnHandleAction(UIAction uiAction, string actionValue, UIEvent uiEvent)
+	{
+		return false;
+	}
 }

@@ -2,8 +2,8 @@ using UnityEngine;
 
 public class UIRankListAdapter : MonoBehaviour
 {
-    public static int GetCareerReward(CareerManager career)
-    {
-        return 0;
-    }
+	public static int GetCareerReward(CareerManager career)
+	{
+		return 0;
+	}
 }

@@ -6,30 +6,30 @@ using UnityEngine;
 
 namespace Jalrinor.Scenes
 {
-    public class SceneParam
-    {
-    }
+	public class SceneParam
+	{
+	}
 
-    public class SceneManager : Singleton<SceneManager>
-    {
-        private readonly Dictionary<string, SceneParam> sceneParams = new Dictionary<string, SceneParam>();
+	public class SceneManager : Singleton<SceneManager>
+	{
+		private readonly Dictionary<string, SceneParam> sceneParams = new Dictionary<string, SceneParam>();
 
-        public void SetSceneParams(string sceneName, SceneParam param)
-        {
-            sceneParams[sceneName] = param;
-        }
+		public void SetSceneParams(string sceneName, SceneParam param)
+		{
+			sceneParams[sceneName] = param;
+		}
 
-        public SceneParam GetSceneParams(string sceneName)
-        {
-            SceneParam param;
-            return sceneParams.TryGetValue(sceneName, out param) ? param : null;
-        }
+		public SceneParam GetSceneParams(string sceneName)
+		{
+			SceneParam param;
+			return sceneParams.TryGetValue(sceneName, out param) ? param : null;
+		}
 
-        // The caller may not survive the loading scene, so the target load is left to Handler.
-        public void LoadLevelAsync(string loadingScene, string targetScene, MonoBehaviour host)
-        {
-            Application.LoadLevel(loadingScene);
-            Handler.GetInstance().HandleDelay(message => Application.LoadLevel(targetScene), 0);
-        }
-    }
+		// The caller may not survive the loading scene, so the target load is left to Handler.
+		public void LoadLevelAsync(string loadingScene, string targetScene, MonoBehaviour host)
+		{
+			Application.LoadLevel(loadingScene);
+			Handler.GetInstance().HandleDelay(message => Application.LoadLevel(targetScene), 0);
+		}
+	}
 }

@@ -5,57 +5,57 @@ using UnityEngine;
 
 namespace Jalrinor.UI
 {
-    public enum UIAction
-    {
-        Click
-    }
+	public enum UIAction
+	{
+		Click
+	}
 
-    public class UIEvent : MonoBehaviour
-    {
-        void OnClick()
-        {
-            foreach (UIHandler handler in UIHandler.handlers.ToArray())
-                if (handler != null && handler.Handle(this)) break;
-        }
-    }
+	public class UIEvent : MonoBehaviour
+	{
+		void OnClick()
+		{
+			foreach (UIHandler handler in UIHandler.handlers.ToArray())
+				if (handler != null && handler.Handle(this)) break;
+		}
+	}
 
-    public abstract class UIHandler : MonoBehaviour
-    {
-        internal static readonly List<UIHandler> handlers = new List<UIHandler>();
+	public abstract class UIHandler : MonoBehaviour
+	{
+		internal static readonly List<UIHandler> handlers = new List<UIHandler>();
 
-        protected virtual void Awake()
-        {
-            handlers.RemoveAll(h => h == null);
-            handlers.Add(this);
-        }
+		protected virtual void Awake()
+		{
+			handlers.RemoveAll(h => h == null);
+			handlers.Add(this);
+		}
 
-        internal bool Handle(UIEvent uiEvent)
-        {
-            return OnHandleAction(UIAction.Click, uiEvent.name, uiEvent);
-        }
+		internal bool Handle(UIEvent uiEvent)
+		{
+			return OnHandleAction(UIAction.Click, uiEvent.name, uiEvent);
+		}
 
-        protected abstract bool OnHandleAction(UIAction uiAction, string actionValue, UIEvent uiEvent);
-    }
+		protected abstract bool OnHandleAction(UIAction uiAction, string actionValue, UIEvent uiEvent);
+	}
 
-    public abstract class AbsListSelector<T> : MonoBehaviour
-    {
-        public int currentIndex;
+	public abstract class AbsListSelector<T> : MonoBehaviour
+	{
+		public int currentIndex;
 
-        public List<T> Items { get; set; }
+		public List<T> Items { get; set; }
 
-        public T GetItem(int index)
-        {
-            return Items[index];
-        }
+		public T GetItem(int index)
+		{
+			return Items[index];
+		}
 
-        public T Current()
-        {
-            return Items == null || Items.Count == 0 ? default(T) : GetItem(currentIndex);
-        }
-    }
+		public T Current()
+		{
+			return Items == null || Items.Count == 0 ? default(T) : GetItem(currentIndex);
+		}
+	}
 
-    public class UIGallery : MonoBehaviour
-    {
-        public int currentIndex;
-    }
+	public class UIGallery : MonoBehaviour
+	{
+		public int currentIndex;
+	}
 }

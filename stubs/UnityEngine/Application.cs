@@ -7,113 +7,113 @@ using System.IO;
 
 namespace UnityEngine
 {
-    public static class Application
-    {
-        public static string loadedLevelName { get; internal set; }
-        public static string persistentDataPath = ".";
+	public static class Application
+	{
+		public static string loadedLevelName { get; internal set; }
+		public static string persistentDataPath = ".";
 
-        // As in Unity, the level changes at the end of the current frame.
-        public static void LoadLevel(string name)
-        {
-            Host.pendingLevel = name;
-        }
-    }
+		// As in Unity, the level changes at the end of the current frame.
+		public static void LoadLevel(string name)
+		{
+			Host.pendingLevel = name;
+		}
+	}
 
-    public static class PlayerPrefs
-    {
-        private static Dictionary<string, string> values;
-        private static string loadedFrom;
+	public static class PlayerPrefs
+	{
+		private static Dictionary<string, string> values;
+		private static string loadedFrom;
 
-        private static string FilePath
-        {
-            get { return Path.Combine(Application.persistentDataPath, "playerprefs.txt"); }
-        }
+		private static string FilePath
+		{
+			get { return Path.Combine(Application.persistentDataPath, "playerprefs.txt"); }
+		}
 
-        private static Dictionary<string, string> Values
-        {
-            get
-            {
-                if (values == null || loadedFrom != FilePath)
-                {
-                    values = new Dictionary<string, string>();
-                    loadedFrom = FilePath;
-                    if (File.Exists(FilePath))
-                        foreach (string line in File.ReadAllLines(FilePath))
-                        {
-                            int tab = line.IndexOf('\t');
-                            if (tab > 0) values[line.Substring(0, tab)] = line.Substring(tab + 1);
-                        }
-                }
-                return values;
-            }
-        }
+		private static Dictionary<string, string> Values
+		{
+			get
+			{
+				if (values == null || loadedFrom != FilePath)
+				{
+					values = new Dictionary<string, string>();
+					loadedFrom = FilePath;
+					if (File.Exists(FilePath))
+						foreach (string line in File.ReadAllLines(FilePath))
+						{
+							int tab = line.IndexOf('\t');
+							if (tab > 0) values[line.Substring(0, tab)] = line.Substring(tab + 1);
+						}
+				}
+				return values;
+			}
+		}
 
-        private static string Get(string key)
-        {
-            lock (typeof(PlayerPrefs))
-            {
-                string value;
-                return Values.TryGetValue(key, out value) ? value : null;
-            }
-        }
+		private static string Get(string key)
+		{
+			lock (typeof(PlayerPrefs))
+			{
+				string value;
+				return Values.TryGetValue(key, out value) ? value : null;
+			}
+		}
 
-        private static void Set(string key, string value)
-        {
-            lock (typeof(PlayerPrefs))
-            {
-                Values[key] = value;
-                Directory.CreateDirectory(Application.persistentDataPath);
-                List<string> lines = new List<string>();
-                foreach (KeyValuePair<string, string> pair in values) lines.Add(pair.Key + "\t" + pair.Value);
-                File.WriteAllLines(FilePath, lines);
-            }
-        }
+		private static void Set(string key, string value)
+		{
+			lock (typeof(PlayerPrefs))
+			{
+				Values[key] = value;
+				Directory.CreateDirectory(Application.persistentDataPath);
+				List<string> lines = new List<string>();
+				foreach (KeyValuePair<string, string> pair in values) lines.Add(pair.Key + "\t" + pair.Value);
+				File.WriteAllLines(FilePath, lines);
+			}
+		}
 
-        public static bool HasKey(string key)
-        {
-            return Get(key) != null;
-        }
+		public static bool HasKey(string key)
+		{
+			return Get(key) != null;
+		}
 
-        public static int GetInt(string key)
-        {
-            return GetInt(key, 0);
-        }
+		public static int GetInt(string key)
+		{
+			return GetInt(key, 0);
+		}
 
-        public static int GetInt(string key, int defaultValue)
-        {
-            string value = Get(key);
-            return value == null ? defaultValue : int.Parse(value, CultureInfo.InvariantCulture);
-        }
+		public static int GetInt(string key, int defaultValue)
+		{
+			string value = Get(key);
+			return value == null ? defaultValue : int.Parse(value, CultureInfo.InvariantCulture);
+		}
 
-        public static void SetInt(string key, int value)
-        {
-            Set(key, value.ToString(CultureInfo.InvariantCulture));
-        }
+		public static void SetInt(string key, int value)
+		{
+			Set(key, value.ToString(CultureInfo.InvariantCulture));
+		}
 
-        public static float GetFloat(string key, float defaultValue)
-        {
-            string value = Get(key);
-            return value == null ? defaultValue : float.Parse(value, CultureInfo.InvariantCulture);
-        }
+		public static float GetFloat(string key, float defaultValue)
+		{
+			string value = Get(key);
+			return value == null ? defaultValue : float.Parse(value, CultureInfo.InvariantCulture);
+		}
 
-        public static void SetFloat(string key, float value)
-        {
-            Set(key, value.ToString("R", CultureInfo.InvariantCulture));
-        }
+		public static void SetFloat(string key, float value)
+		{
+			Set(key, value.ToString("R", CultureInfo.InvariantCulture));
+		}
 
-        public static string GetString(string key, string defaultValue)
-        {
-            return Get(key) ?? defaultValue;
-        }
+		public static string GetString(string key, string defaultValue)
+		{
+			return Get(key) ?? defaultValue;
+		}
 
-        public static void SetString(string key, string value)
-        {
-            Set(key, value);
-        }
+		public static void SetString(string key, string value)
+		{
+			Set(key, value);
+		}
 
-        internal static void Forget()
-        {
-            values = null;
-        }
-    }
+		internal static void Forget()
+		{
+			values = null;
+		}
+	}
 }

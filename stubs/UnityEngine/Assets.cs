@@ -5,100 +5,100 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public class Camera : Behaviour
-    {
-    }
+	public class Camera : Behaviour
+	{
+	}
 
-    public class Rigidbody : Component
-    {
-        public bool isKinematic;
-    }
+	public class Rigidbody : Component
+	{
+		public bool isKinematic;
+	}
 
-    public class Collider : Component
-    {
-        public bool enabled = true;
-    }
+	public class Collider : Component
+	{
+		public bool enabled = true;
+	}
 
-    public class CapsuleCollider : Collider
-    {
-    }
+	public class CapsuleCollider : Collider
+	{
+	}
 
-    public class Renderer : Component
-    {
-        public Material material = new Material();
-    }
+	public class Renderer : Component
+	{
+		public Material material = new Material();
+	}
 
-    public class MeshRenderer : Renderer
-    {
-    }
+	public class MeshRenderer : Renderer
+	{
+	}
 
-    public class Material : Object
-    {
-        public Texture mainTexture;
-    }
+	public class Material : Object
+	{
+		public Texture mainTexture;
+	}
 
-    public class Texture : Object
-    {
-    }
+	public class Texture : Object
+	{
+	}
 
-    public class AnimationClip : Object
-    {
-    }
+	public class AnimationClip : Object
+	{
+	}
 
-    public enum WrapMode
-    {
-        Default,
-        Loop
-    }
+	public enum WrapMode
+	{
+		Default,
+		Loop
+	}
 
-    public class AnimationState
-    {
-        public WrapMode wrapMode;
-    }
+	public class AnimationState
+	{
+		public WrapMode wrapMode;
+	}
 
-    public class Animation : Behaviour
-    {
-        private readonly Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState>();
-        public bool animatePhysics;
+	public class Animation : Behaviour
+	{
+		private readonly Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState>();
+		public bool animatePhysics;
 
-        public AnimationState this[string name]
-        {
-            get
-            {
-                if (!states.ContainsKey(name)) states[name] = new AnimationState();
-                return states[name];
-            }
-        }
+		public AnimationState this[string name]
+		{
+			get
+			{
+				if (!states.ContainsKey(name)) states[name] = new AnimationState();
+				return states[name];
+			}
+		}
 
-        public AnimationClip GetClip(string name)
-        {
-            return new AnimationClip { name = name };
-        }
-    }
+		public AnimationClip GetClip(string name)
+		{
+			return new AnimationClip { name = name };
+		}
+	}
 
-    public class HideInInspector : Attribute
-    {
-    }
+	public class HideInInspector : Attribute
+	{
+	}
 
-    public class UnityException : Exception
-    {
-        public UnityException(string message) : base(message)
-        {
-        }
-    }
+	public class UnityException : Exception
+	{
+		public UnityException(string message) : base(message)
+		{
+		}
+	}
 
-    // The host types into the keyboard that is open (UnityEngine.Host.Type).
-    public class TouchScreenKeyboard
-    {
-        internal static TouchScreenKeyboard open;
+	// The host types into the keyboard that is open (UnityEngine.Host.Type).
+	public class TouchScreenKeyboard
+	{
+		internal static TouchScreenKeyboard open;
 
-        public string text;
-        public bool done;
+		public string text;
+		public bool done;
 
-        public static TouchScreenKeyboard Open(string text)
-        {
-            open = new TouchScreenKeyboard { text = text };
-            return open;
-        }
-    }
+		public static TouchScreenKeyboard Open(string text)
+		{
+			open = new TouchScreenKeyboard { text = text };
+			return open;
+		}
+	}
 }

@@ -4,118 +4,118 @@ using System;
 
 namespace UnityEngine
 {
-    public struct Vector3
-    {
-        public float x;
-        public float y;
-        public float z;
+	public struct Vector3
+	{
+		public float x;
+		public float y;
+		public float z;
 
-        public Vector3(float x, float y, float z)
-        {
-            this.x = x;
-            this.y = y;
-            this.z = z;
-        }
+		public Vector3(float x, float y, float z)
+		{
+			this.x = x;
+			this.y = y;
+			this.z = z;
+		}
 
-        public static Vector3 one
-        {
-            get { return new Vector3(1, 1, 1); }
-        }
+		public static Vector3 one
+		{
+			get { return new Vector3(1, 1, 1); }
+		}
 
-        public static Vector3 operator +(Vector3 a, Vector3 b)
-        {
-            return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
-        }
+		public static Vector3 operator +(Vector3 a, Vector3 b)
+		{
+			return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
+		}
 
-        public static Vector3 operator *(Vector3 a, float d)
-        {
-            return new Vector3(a.x * d, a.y * d, a.z * d);
-        }
+		public static Vector3 operator *(Vector3 a, float d)
+		{
+			return new Vector3(a.x * d, a.y * d, a.z * d);
+		}
 
-        public override string ToString()
-        {
-            return string.Format("({0:0.###}, {1:0.###}, {2:0.###})", x, y, z);
-        }
-    }
+		public override string ToString()
+		{
+			return string.Format("({0:0.###}, {1:0.###}, {2:0.###})", x, y, z);
+		}
+	}
 
-    public struct Vector2
-    {
-        public float x;
-        public float y;
+	public struct Vector2
+	{
+		public float x;
+		public float y;
 
-        public Vector2(float x, float y)
-        {
-            this.x = x;
-            this.y = y;
-        }
-    }
+		public Vector2(float x, float y)
+		{
+			this.x = x;
+			this.y = y;
+		}
+	}
 
-    public struct Quaternion
-    {
-        private Vector3 euler;
+	public struct Quaternion
+	{
+		private Vector3 euler;
 
-        public Vector3 eulerAngles
-        {
-            get { return euler; }
-        }
+		public Vector3 eulerAngles
+		{
+			get { return euler; }
+		}
 
-        public static Quaternion Euler(Vector3 euler)
-        {
-            Quaternion q = new Quaternion();
-            q.euler = euler;
-            return q;
-        }
+		public static Quaternion Euler(Vector3 euler)
+		{
+			Quaternion q = new Quaternion();
+			q.euler = euler;
+			return q;
+		}
 
-        public static Vector3 operator *(Quaternion rotation, Vector3 point)
-        {
-            point = Turn(point, rotation.euler.z, 0, 1);
-            point = Turn(point, rotation.euler.x, 1, 2);
-            return Turn(point, rotation.euler.y, 2, 0);
-        }
+		public static Vector3 operator *(Quaternion rotation, Vector3 point)
+		{
+			point = Turn(point, rotation.euler.z, 0, 1);
+			point = Turn(point, rotation.euler.x, 1, 2);
+			return Turn(point, rotation.euler.y, 2, 0);
+		}
 
-        // Rotates the two named axes (0 x, 1 y, 2 z) by the angle in degrees.
-        private static Vector3 Turn(Vector3 v, float degrees, int from, int to)
-        {
-            double r = degrees * Math.PI / 180;
-            float[] a = { v.x, v.y, v.z };
-            float f = a[from], t = a[to];
-            a[from] = (float)(f * Math.Cos(r) - t * Math.Sin(r));
-            a[to] = (float)(f * Math.Sin(r) + t * Math.Cos(r));
-            return new Vector3(a[0], a[1], a[2]);
-        }
-    }
+		// Rotates the two named axes (0 x, 1 y, 2 z) by the angle in degrees.
+		private static Vector3 Turn(Vector3 v, float degrees, int from, int to)
+		{
+			double r = degrees * Math.PI / 180;
+			float[] a = { v.x, v.y, v.z };
+			float f = a[from], t = a[to];
+			a[from] = (float)(f * Math.Cos(r) - t * Math.Sin(r));
+			a[to] = (float)(f * Math.Sin(r) + t * Math.Cos(r));
+			return new Vector3(a[0], a[1], a[2]);
+		}
+	}
 
-    public struct Color
-    {
-        public float r;
-        public float g;
-        public float b;
-        public float a;
+	public struct Color
+	{
+		public float r;
+		public float g;
+		public float b;
+		public float a;
 
-        public Color(float r, float g, float b)
-        {
-            this.r = r;
-            this.g = g;
-            this.b = b;
-            this.a = 1;
-        }
+		public Color(float r, float g, float b)
+		{
+			this.r = r;
+			this.g = g;
+			this.b = b;
+			this.a = 1;
+		}
 
-        public static Color grey
-        {
-            get { return new Color(0.5f, 0.5f, 0.5f); }
-        }
-    }
+		public static Color grey
+		{
+			get { return new Color(0.5f, 0.5f, 0.5f); }
+		}
+	}
 
-    public static class Mathf
-    {
-        public static float Pow(float f, float p)
-        {
-            return (float)Math.Pow(f, p);
-        }
+	public static class Mathf
+	{
+		public static float Pow(float f, float p)
+		{
+			return (float)Math.Pow(f, p);
+		}
 
-        public static float Abs(float f)
-        {
-            return Math.Abs(f);
-        }
-    }
+		public static float Abs(float f)
+		{
+			return Math.Abs(f);
+		}
+	}
 }
