@@ -6,4 +6,7 @@ public class BoxingPlayingSceneParam : BoxingSceneParam
 	public Career career;
 	public BoxerInfo player1Info;
 	public BoxerInfo player2Info;
+	public Scene scene;
+	public int roundCount;
+	public float roundTime;
 }
