@@ -87,6 +87,7 @@ namespace UnityEngine
 
 		public static void RunFrame(float seconds)
 		{
+			LoadPending();
 			frameCount++;
 			Time.realtimeSinceStartup += seconds;
 			Time.deltaTime = seconds * Time.timeScale;
@@ -101,12 +102,16 @@ namespace UnityEngine
 			foreach (Coroutine c in MonoBehaviour.coroutines.ToArray())
 				if (c.frame < frameCount && Time.time >= c.resumeAt && !MonoBehaviour.Step(c)) MonoBehaviour.coroutines.Remove(c);
 			Input.down.Clear();
-			if (pendingLevel != null)
-			{
-				string level = pendingLevel;
-				pendingLevel = null;
-				LoadLevel(level);
-			}
+			LoadPending();
+		}
+
+		// A level asked for in a frame loads at its end; one asked for between frames, before the next.
+		private static void LoadPending()
+		{
+			if (pendingLevel == null) return;
+			string level = pendingLevel;
+			pendingLevel = null;
+			LoadLevel(level);
 		}
 
 		/// <summary>Runs frames of a tenth of a second until that much real time has passed.</summary>
