@@ -23,41 +23,51 @@ public static class Program
 			Console.WriteLine("> " + line);
 			if (line.StartsWith("tap ")) Game.Button(line.Substring(4).Trim());
 			string level = Application.loadedLevelName;
-			Dictionary<string, string> seen = Snapshot();
+			Dictionary<GameObject, string> seen = Snapshot();
 			if (!Game.Run(line)) break;
 			Print(Snapshot(), level == Application.loadedLevelName ? seen : null);
 		}
 	}
 
-	static void Print(Dictionary<string, string> now, Dictionary<string, string> before)
+	static void Print(Dictionary<GameObject, string> now, Dictionary<GameObject, string> before)
 	{
 		string popup = Game.Popup();
 		Console.WriteLine("[" + Application.loadedLevelName + "] screen " + Game.Screen() + (popup == "" ? "" : ", popup " + popup));
 		if (before == null) return;
-		foreach (KeyValuePair<string, string> entry in now)
+		foreach (KeyValuePair<GameObject, string> entry in now)
 		{
 			string old;
 			if (!before.TryGetValue(entry.Key, out old) && entry.Value[0] == '-') continue;
-			if (entry.Value == old) continue;
-			bool flipped = old == null || old[0] != entry.Value[0];
-			Console.WriteLine("  " + (flipped ? entry.Value[0] + " " : "") + entry.Key + entry.Value.Substring(1));
+			if (entry.Value == old || Flipped(entry.Key.transform.parent, now, before)) continue;
+			Console.WriteLine("  " + (Flipped(entry.Key.transform, now, before) ? entry.Value[0] + " " : "") + Name(entry.Key) + entry.Value.Substring(1));
 		}
-		foreach (KeyValuePair<string, string> entry in before)
-			if (!now.ContainsKey(entry.Key) && entry.Value[0] == '+') Console.WriteLine("  - " + entry.Key);
+		foreach (KeyValuePair<GameObject, string> entry in before)
+			if (!now.ContainsKey(entry.Key) && entry.Value[0] == '+') Console.WriteLine("  - " + Name(entry.Key));
+	}
+
+	// Shown or hidden since the last step; a child that only followed its parent is not listed.
+	static bool Flipped(Transform t, Dictionary<GameObject, string> now, Dictionary<GameObject, string> before)
+	{
+		string old;
+		if (t == null || !now.ContainsKey(t.gameObject)) return false;
+		return before.TryGetValue(t.gameObject, out old) ? old[0] != now[t.gameObject][0] : now[t.gameObject][0] == '+';
+	}
+
+	static string Name(GameObject go)
+	{
+		return go.transform.parent == null ? go.name : go.transform.parent.gameObject.name + "/" + go.name;
 	}
 
 	// What is on screen: each object shown (+) or hidden (-), with its label text and sprite name.
-	static Dictionary<string, string> Snapshot()
+	static Dictionary<GameObject, string> Snapshot()
 	{
-		Dictionary<string, string> state = new Dictionary<string, string>();
+		Dictionary<GameObject, string> state = new Dictionary<GameObject, string>();
 		foreach (GameObject go in Host.Objects())
 		{
-			string key = go.transform.parent == null ? go.name : go.transform.parent.gameObject.name + "/" + go.name;
 			UILabel label = Host.Existing<UILabel>(go);
 			UISprite sprite = Host.Existing<UISprite>(go);
 			bool shown = Host.IsShown(go) && (label == null || label.enabled) && (sprite == null || sprite.enabled);
-			string value = (shown ? "+" : "-") + (label != null ? " \"" + label.text + "\"" : "") + (sprite != null ? " sprite " + sprite.spriteName : "");
-			if (!state.ContainsKey(key)) state[key] = value;
+			state[go] = (shown ? "+" : "-") + (label != null ? " \"" + label.text + "\"" : "") + (sprite != null ? " sprite " + sprite.spriteName : "");
 		}
 		return state;
 	}

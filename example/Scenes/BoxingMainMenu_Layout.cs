@@ -11,18 +11,18 @@ public static partial class SceneTable
 			loader.flame02Parent = Obj("flame02parent").transform;
 			loader.uiCamera = camera;
 		});
-		Add<UIStretcher>("mainmenupanel01", stretcher => {
+		Add<UIStretcher>("mainmenupanel/mainmenupanel01", stretcher => {
 			stretcher.uiCamera = camera;
 			stretcher.width = 400;
 			stretcher.height = 240;
 			stretcher.runOnlyOnce = true;
 		});
-		Add<UIGrid>("mainmenupanel01/mainmenugrid");
-		Add<UIStretchGrid>("mainmenupanel01/mainmenugrid", grid => {
+		Add<UIGrid>("mainmenupanel/mainmenupanel01/mainmenugrid");
+		Add<UIStretchGrid>("mainmenupanel/mainmenupanel01/mainmenugrid", grid => {
 			grid.relativeCellSize = new Vector2(0.25f, 0.2f);
 			grid.maxPerLine = 3;
 		});
 		foreach (string button in new[] { "btn_mm_quickplay", "btn_mm_career", "btn_mm_profile", "btn_mm_gym" })
-			Obj("mainmenupanel01/mainmenugrid/" + button);
+			Obj("mainmenupanel/mainmenupanel01/mainmenugrid/" + button);
 	}
 }
