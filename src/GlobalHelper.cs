@@ -14,4 +14,9 @@ public static class GlobalHelper
 
 	// Share of the opponent's AwardCoins paid for a loss or a draw.
 	public static float PrizeCoefLose = 0.5f;
+
+	// A gym exercise lasts GymExerciseTime seconds; every GymHitsPerPoint hits in it raise the
+	// trained attribute by one.
+	public static float GymExerciseTime = 30f;
+	public static int GymHitsPerPoint = 10;
 }

@@ -1,3 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Turns the training notifications on or off and remembers it (PlayerPrefs "notificationOn").
+/// </summary>
 public class NotificationShow : BoxingCommand
 {
 	private bool show;
@@ -9,6 +14,7 @@ public class NotificationShow : BoxingCommand
 
 	public override void Execute(Commander commander, object obj)
 	{
+		PlayerPrefs.SetInt("notificationOn", show ? 1 : 0);
 		OnExecuteEnd(commander, obj);
 	}
 }
