@@ -1,3 +1,8 @@
+using Jalrinor.Excel.Json;
+
+/// <summary>
+/// The coins store: one buy button a pack of the data, each under its own parent (coins1, coins2 ...).
+/// </summary>
 public class CurrencyCoinsCharac : BoxingUIDominator
 {
 	public override string KeyName()
@@ -13,5 +18,22 @@ public class CurrencyCoinsCharac : BoxingUIDominator
 	public override string PanelName()
 	{
 		return "currencycoinspanel";
+	}
+
+	public override void OnShowState(UICommandState state)
+	{
+		if (state == UICommandState.START) {
+			foreach (Coins pack in BoxingSqlite.GetInstance().SelectAll<Coins>()) {
+				UICurrency.Show(PanelName(), "coins" + pack.NO, pack, pack.Count, pack.PriceDollars);
+			}
+			goPool.Find(PanelName()).SetActiveRecursively(true);
+		}
+	}
+
+	public override void OnHideState(UICommandState state)
+	{
+		if (state == UICommandState.FINISH) {
+			goPool.Find(PanelName()).SetActiveRecursively(false);
+		}
 	}
 }
