@@ -11,22 +11,25 @@ using UnityEngine;
 public static class Game
 {
 	public const float StepSeconds = 1f;
+	static bool quit;
 
 	static Game()
 	{
 		Host.LevelLoaded += SceneTable.Build;
+		Host.Quitting += () => quit = true;
 	}
 
 	/// <summary>A fresh world on the data folder, on the level, settled for a step.</summary>
 	public static void Start(string dataPath, string level)
 	{
 		Host.Reset();
+		quit = false;
 		Application.persistentDataPath = dataPath;
 		Host.LoadLevel(level);
 		Host.Wait(StepSeconds);
 	}
 
-	/// <summary>Runs one typed command and then a step of frames; false for quit.</summary>
+	/// <summary>Runs one typed command and then a step of frames; false for quit or once the game quits.</summary>
 	public static bool Run(string line)
 	{
 		string[] words = line.Trim().Split(new[] { ' ' }, 2);
@@ -63,7 +66,7 @@ public static class Game
 				return true;
 		}
 		Host.Wait(StepSeconds);
-		return true;
+		return !quit;
 	}
 
 	/// <summary>A tap on the named button (PARENT/NAME for one of several alike); not on a hidden one.</summary>

@@ -15,5 +15,13 @@ namespace Jalrinor.Boxing.Achievements
 		public int career4 { get { return PlayerPrefs.GetInt("career4"); } set { PlayerPrefs.SetInt("career4", value); } }
 		public int career5 { get { return PlayerPrefs.GetInt("career5"); } set { PlayerPrefs.SetInt("career5", value); } }
 		public int freeCoins { get { return PlayerPrefs.GetInt("freeCoins"); } set { PlayerPrefs.SetInt("freeCoins", value); } }
+
+		// Each counter is reached at its goal: a career won once; 1000 coins earned in fights.
+		public static readonly int[] Goals = { 1, 1, 1, 1, 1, 1000 };
+
+		public int[] Counters()
+		{
+			return new int[] { career1, career2, career3, career4, career5, freeCoins };
+		}
 	}
 }

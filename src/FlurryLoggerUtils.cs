@@ -9,11 +9,12 @@ public class FlurryLoggerUtils : Singleton<FlurryLoggerUtils>
 
 	public bool play_first;
 	public bool mainmenu_first;
-	public int login_day;
+	public int login_day { get { return UnityEngine.PlayerPrefs.GetInt("login_day"); } set { UnityEngine.PlayerPrefs.SetInt("login_day", value); } }
 
 	public int LimitedTimeLeft()
 	{
-		return 0;
+		Jalrinor.Excel.Json.LTOffer offer = Jalrinor.Excel.Json.LTOffer.Get();
+		return offer == null ? 0 : (int)(offer.Start + offer.Duration - System.DateTimeOffset.UtcNow.ToUnixTimeSeconds());
 	}
 
 	public void Purchased(string currency, int count, string price)

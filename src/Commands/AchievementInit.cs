@@ -9,6 +9,10 @@ public class AchievementInit : BoxingCommand
 
 	public override void Execute(Commander commander, object obj)
 	{
+		if (show)
+		{
+			goPool.FindComponent<UIAchieveItemListAdapter>("Achievement").Fill();
+		}
 		OnExecuteEnd(commander, obj);
 	}
 }

@@ -1,5 +1,12 @@
+using Jalrinor.Events;
+using Jalrinor.Excel.Json;
 using Jalrinor.UI;
+using UnityEngine;
 
+/// <summary>
+/// Credits today's reward once and closes the daily bonus; a day other than today does nothing.
+/// Without a day (the close button) it takes today's.
+/// </summary>
 public class DailyBonusReward : BoxingCommand
 {
 	private UIEvent uiEvent;
@@ -17,6 +24,38 @@ public class DailyBonusReward : BoxingCommand
 
 	public override void Execute(Commander commander, object obj)
 	{
+		int today = FlurryLoggerUtils.GetInstance().login_day;
+		if (day < 0 || day == today)
+		{
+			if (!DailyBonusCheck.Taken())
+			{
+				Remaining reward = BoxingSqlite.GetInstance().GetRemaining("Day" + (today + 1));
+				switch (reward.UID)
+				{
+				case "Coins":
+					BoxingSqlite.GetInstance().IncreaseCoins(reward.Count);
+					break;
+				case "Bucks":
+					BoxingSqlite.GetInstance().IncreaseBucks(reward.Count);
+					break;
+				case "Energy":
+					BoxingPref.GetInstance().energyCurrent += reward.Count;
+					EventManager.GetInstance().Post(new BoxingUIHandler.EnergyEvent(BoxingUIHandler.EnergyEvent.UPDATE));
+					break;
+				}
+				PlayerPrefs.SetInt(DailyBonusCheck.TAKEN, PlayerPrefs.GetInt(DailyBonusCheck.DAY));
+				if (uiEvent != null && reward.UID != "Energy")
+				{
+					CurrencyAnim.CurrencyAnimEvent animEvent = new CurrencyAnim.CurrencyAnimEvent();
+					animEvent.anchor = uiEvent.GetComponent<UIAnchor>();
+					animEvent.currency = reward.UID;
+					animEvent.currencyCount = reward.Count;
+					EventManager.GetInstance().Post(animEvent);
+				}
+			}
+			BoxingUIEpic.GetInstance().Retire(BoxingUIEpic.CharacterName.DailyBonus);
+			goPool.Find("btn_mm_dailybonus").SetActiveRecursively(false);
+		}
 		OnExecuteEnd(commander, obj);
 	}
 }

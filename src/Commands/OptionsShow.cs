@@ -9,6 +9,12 @@ public class OptionsShow : BoxingCommand
 
 	public override void Execute(Commander commander, object obj)
 	{
+		goPool.Find("optionspanel").SetActiveRecursively(show);
+		if (show)
+		{
+			goPool.FindComponent<UIBoxingToggle>("MusicToggle").SetState(BoxingPref.GetInstance().musicOn);
+			goPool.FindComponent<UIBoxingToggle>("SoundToggle").SetState(BoxingPref.GetInstance().soundOn);
+		}
 		OnExecuteEnd(commander, obj);
 	}
 }

@@ -9,6 +9,9 @@ public class QuitShow : BoxingCommand
 
 	public override void Execute(Commander commander, object obj)
 	{
+		bool ad = Platform.IsFullScreenSmallIsReady();
+		goPool.Find("quitgamepanel").SetActiveRecursively(show && !ad);
+		goPool.Find("quitgamepanelAd").SetActiveRecursively(show && ad);
 		OnExecuteEnd(commander, obj);
 	}
 }

@@ -9,6 +9,7 @@ public class RateShow : BoxingCommand
 
 	public override void Execute(Commander commander, object obj)
 	{
+		goPool.Find("ratepanel").SetActiveRecursively(show);
 		OnExecuteEnd(commander, obj);
 	}
 }

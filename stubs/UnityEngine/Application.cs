@@ -17,6 +17,17 @@ namespace UnityEngine
 		{
 			Host.pendingLevel = name;
 		}
+
+		// There is no browser: the address is logged.
+		public static void OpenURL(string url)
+		{
+			Debug.Log("Application.OpenURL " + url);
+		}
+
+		public static void Quit()
+		{
+			Host.Quit();
+		}
 	}
 
 	public static class PlayerPrefs
