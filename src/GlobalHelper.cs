@@ -14,4 +14,8 @@ public static class GlobalHelper
 
 	// Share of the opponent's AwardCoins paid for a loss or a draw.
 	public static float PrizeCoefLose = 0.5f;
+
+	// Coins price of a paid training and the attribute points it adds.
+	public static int TrainingCoins = 100;
+	public static int TrainingStep = 1;
 }

@@ -1,7 +1,6 @@
-public class BoxerBack : BoxingCommand
+/// <summary>
+/// Leaves the profile or the gym for the main menu, as GymHome does.
+/// </summary>
+public class BoxerBack : GymHome
 {
-	public override void Execute(Commander commander, object obj)
-	{
-		OnExecuteEnd(commander, obj);
-	}
 }

@@ -9,6 +9,10 @@ public class BoxerRagePunch : BoxingCommand
 
 	public override void Execute(Commander commander, object obj)
 	{
+		goPool.Find("gympanel05").SetActiveRecursively(show);
+		if (show) {
+			goPool.FindComponent<SkillPunchAdapter>("SkillPunch").UpdateSkillPunch();
+		}
 		OnExecuteEnd(commander, obj);
 	}
 }

@@ -1,3 +1,6 @@
+/// <summary>
+/// Shows the skill list for a rage punch slot, or hides it.
+/// </summary>
 public class BoxerSkill : BoxingCommand
 {
 	private bool show;
@@ -11,6 +14,10 @@ public class BoxerSkill : BoxingCommand
 
 	public override void Execute(Commander commander, object obj)
 	{
+		if (show) {
+			goPool.FindComponent<UILabel>("skillslot").text = slot.ToString();
+		}
+		goPool.Find("gympanel04").SetActiveRecursively(show);
 		OnExecuteEnd(commander, obj);
 	}
 }

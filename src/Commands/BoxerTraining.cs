@@ -1,3 +1,8 @@
+using Jalrinor.Scenes;
+
+/// <summary>
+/// Loads BoxingGym for the exercise, kept in its scene params.
+/// </summary>
 public class BoxerTraining : BoxingCommand
 {
 	private GymExercise.ExerciseType exerciseType;
@@ -9,6 +14,21 @@ public class BoxerTraining : BoxingCommand
 
 	public override void Execute(Commander commander, object obj)
 	{
-		OnExecuteEnd(commander, obj);
+		BoxingSceneParam.Get("BoxingGym", delegate(SceneParam sceneParam)
+		{
+			BoxingGymSceneParam gymSceneParam = sceneParam as BoxingGymSceneParam;
+			gymSceneParam.exerciseType = exerciseType;
+			SceneManager.GetInstance().SetSceneParams("BoxingGym", gymSceneParam);
+
+			BoxingUIEpic.RunUICommand("black", "blackIn", delegate(UICommandState state)
+			{
+				if (state == UICommandState.End)
+				{
+					SceneManager.GetInstance().LoadLevelAsync("BoxingLoading", "BoxingGym", commander);
+				}
+			});
+
+			OnExecuteEnd(commander, obj);
+		});
 	}
 }

@@ -2,6 +2,7 @@ public class ContinentLast : BoxingCommand
 {
 	public override void Execute(Commander commander, object obj)
 	{
+		InitPlayerInfo.ShowNation(-1, 0);
 		OnExecuteEnd(commander, obj);
 	}
 }

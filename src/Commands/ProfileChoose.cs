@@ -9,6 +9,7 @@ public class ProfileChoose : BoxingCommand
 
 	public override void Execute(Commander commander, object obj)
 	{
+		BoxerProfileCharac.ShowPage(page);
 		OnExecuteEnd(commander, obj);
 	}
 }

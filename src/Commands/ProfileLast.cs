@@ -2,6 +2,7 @@ public class ProfileLast : BoxingCommand
 {
 	public override void Execute(Commander commander, object obj)
 	{
+		BoxerProfileCharac.ShowPage(BoxerProfileCharac.Page() - 1);
 		OnExecuteEnd(commander, obj);
 	}
 }

@@ -1,3 +1,5 @@
+using Jalrinor.Excel.Json;
+
 public class TutorialGiftShow : BoxingCommand
 {
 	private bool show;
@@ -9,6 +11,12 @@ public class TutorialGiftShow : BoxingCommand
 
 	public override void Execute(Commander commander, object obj)
 	{
+		if (show) {
+			Remaining gift = BoxingSqlite.GetInstance().GetRemaining("TutorialGift");
+			goPool.FindComponent<UISprite>("tutorialgifticon").spriteName = gift.UID;
+			goPool.FindComponent<UILabel>("tutorialgiftcount").text = gift.Count.ToString();
+		}
+		goPool.Find("tutorialgiftpanel").SetActiveRecursively(show);
 		OnExecuteEnd(commander, obj);
 	}
 }
