@@ -19,4 +19,8 @@ public static class GlobalHelper
 	// trained attribute by one.
 	public static float GymExerciseTime = 30f;
 	public static int GymHitsPerPoint = 10;
+
+	// Coins price of a paid training and the attribute points it adds.
+	public static int TrainingCoins = 100;
+	public static int TrainingStep = 1;
 }
