@@ -5,8 +5,8 @@ using UnityEngine;
 
 /// <summary>
 /// Starts the game on BoxingMainMenu with its data in BOXING_DATA (default ./boxing-data) and
-/// reads commands, one a line. After each it prints the level, the screen and its popup, and what
-/// changed on screen; the game's log lines come as they are written.
+/// reads commands, one a line. After each it prints the level, the screen and its popup, the coins,
+/// bucks and energy, and what changed on screen; the game's log lines come as they are written.
 /// </summary>
 public static class Program
 {
@@ -33,6 +33,7 @@ public static class Program
 	{
 		string popup = Game.Popup();
 		Console.WriteLine("[" + Application.loadedLevelName + "] screen " + Game.Screen() + (popup == "" ? "" : ", popup " + popup));
+		Console.WriteLine("coins " + BoxingSqlite.GetInstance().GetCoins() + ", bucks " + BoxingSqlite.GetInstance().GetBucks() + ", energy " + BoxingPref.GetInstance().energyCurrent + "/" + BoxingPref.GetInstance().energyMax);
 		if (before == null) return;
 		foreach (KeyValuePair<string, string> entry in now)
 		{

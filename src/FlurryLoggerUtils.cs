@@ -1,14 +1,16 @@
 using Jalrinor.Cs;
+using UnityEngine;
 
 /// <summary>
 /// Analytics state kept between runs, and the events that carry amounts.
 /// </summary>
 public class FlurryLoggerUtils : Singleton<FlurryLoggerUtils>
 {
+	// Where the shop was opened from; purchases are logged with it.
 	public static string buyType;
 
-	public bool play_first;
-	public bool mainmenu_first;
+	public bool play_first { get { return PlayerPrefs.GetInt("play_first") != 0; } set { PlayerPrefs.SetInt("play_first", value ? 1 : 0); } }
+	public bool mainmenu_first { get { return PlayerPrefs.GetInt("mainmenu_first") != 0; } set { PlayerPrefs.SetInt("mainmenu_first", value ? 1 : 0); } }
 	public int login_day;
 
 	public int LimitedTimeLeft()
@@ -18,27 +20,34 @@ public class FlurryLoggerUtils : Singleton<FlurryLoggerUtils>
 
 	public void Purchased(string currency, int count, string price)
 	{
+		FlurryLogger.Currency_Purchased(currency, count, price, buyType);
 	}
 
 	public void Consume(string currency, int count, string item)
 	{
+		FlurryLogger.Currency_Consume(currency, count, item);
 	}
 
 	public void Out(string currency, int count, string source)
 	{
+		FlurryLogger.Currency_Out(currency, count, source);
 	}
 
+	/// <summary>
+	/// The number of the career being fought.
+	/// </summary>
 	public int CareerIndex()
 	{
-		return 0;
+		return ((BoxingPlayingSceneParam)BoxingSceneParam.Get(BoxingPlayingScene.NAME)).career.No;
 	}
 
 	public bool GetCareerWin(int career)
 	{
-		return false;
+		return PlayerPrefs.GetInt("career_win" + career) != 0;
 	}
 
 	public void SetCareerWin(int career)
 	{
+		PlayerPrefs.SetInt("career_win" + career, 1);
 	}
 }

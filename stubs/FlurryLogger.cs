@@ -102,4 +102,19 @@ public static class FlurryLogger
 	{
 		Debug.Log("Flurry All_Fight_Failed" + " " + mode + " " + opponentUid + " " + resultType);
 	}
+
+	public static void Currency_Purchased(string currency, int count, string price, string source)
+	{
+		Debug.Log("Flurry Currency_Purchased" + " " + currency + " " + count + " " + price + " " + source);
+	}
+
+	public static void Currency_Consume(string currency, int count, string item)
+	{
+		Debug.Log("Flurry Currency_Consume" + " " + currency + " " + count + " " + item);
+	}
+
+	public static void Currency_Out(string currency, int count, string source)
+	{
+		Debug.Log("Flurry Currency_Out" + " " + currency + " " + count + " " + source);
+	}
 }

@@ -10,11 +10,13 @@ using UnityEngine;
 /// <summary>
 /// The game's database. On first use it is made from boxing.sql in Application.persistentDataPath
 /// and kept there; rows map to the Jalrinor.Excel.Json classes by column name = field name. Every
-/// call locks the connection, so the worker thread (YxThreadHandler) may use it too.
+/// call holds one lock, shared by every instance (worker threads may race to make the first one),
+/// so the worker thread (YxThreadHandler) may use it too.
 /// </summary>
 public class BoxingSqlite : Singleton<BoxingSqlite>
 {
 	private SqliteConnection connection;
+	private static readonly object sync = new object();
 	private readonly System.Random random = new System.Random();
 
 	private SqliteConnection Connection()
@@ -47,7 +49,7 @@ public class BoxingSqlite : Singleton<BoxingSqlite>
 
 	private void Execute(string sql, params object[] args)
 	{
-		lock (this)
+		lock (sync)
 		{
 			using (SqliteCommand command = Command(sql, args)) command.ExecuteNonQuery();
 		}
@@ -56,7 +58,7 @@ public class BoxingSqlite : Singleton<BoxingSqlite>
 	private List<T> Query<T>(string where, params object[] args) where T : new()
 	{
 		List<T> rows = new List<T>();
-		lock (this)
+		lock (sync)
 		{
 			using (SqliteCommand command = Command("SELECT * FROM " + typeof(T).Name + " " + where, args))
 			using (SqliteDataReader reader = command.ExecuteReader())
@@ -212,7 +214,7 @@ public class BoxingSqlite : Singleton<BoxingSqlite>
 
 	public void CloseConnection()
 	{
-		lock (this)
+		lock (sync)
 		{
 			if (connection != null) connection.Close();
 			connection = null;
