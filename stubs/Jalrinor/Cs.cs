@@ -10,14 +10,18 @@ namespace Jalrinor.Cs
 	{
 		private static T instance;
 
+		// Worker threads (YxThreadHandler) ask for singletons too.
 		public static T GetInstance()
 		{
-			if (instance == null)
+			lock (typeof(T))
 			{
-				instance = (T)Activator.CreateInstance(typeof(T), true);
-				Host.resets.Add(() => instance = null);
+				if (instance == null)
+				{
+					instance = (T)Activator.CreateInstance(typeof(T), true);
+					Host.resets.Add(() => instance = null);
+				}
+				return instance;
 			}
-			return instance;
 		}
 	}
 
