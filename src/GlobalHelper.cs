@@ -14,4 +14,8 @@ public static class GlobalHelper
 
 	// Share of the opponent's AwardCoins paid for a loss or a draw.
 	public static float PrizeCoefLose = 0.5f;
+
+	// The tutorial fight: one round of a minute.
+	public static int TutorialRoundCount = 1;
+	public static float TutorialRoundTime = 60f;
 }

@@ -1,3 +1,6 @@
+/// <summary>
+/// Shows or hides the scoreboard panel; UIHandlerScoreboard fills it.
+/// </summary>
 public class PlayingScoreBoard : BoxingCommand
 {
 	private bool show;
@@ -11,6 +14,10 @@ public class PlayingScoreBoard : BoxingCommand
 
 	public override void Execute(Commander commander, object obj)
 	{
+		if (anim) {
+			BoxingUIEpic.RunUICommand("scoreboardpanel", show ? "pl_scoreboardIn" : "pl_scoreboardOut");
+		}
+		goPool.Find("scoreboardpanel").active = show;
 		OnExecuteEnd(commander, obj);
 	}
 }

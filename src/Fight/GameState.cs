@@ -1,5 +1,8 @@
 public enum GameState
 {
 	None,
-	Rest
+	Ready,
+	Fight,
+	Rest,
+	Over
 }

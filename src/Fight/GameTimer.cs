@@ -1,3 +1,5 @@
+using UnityEngine;
+
 /// <summary>
 /// Sets the speed of game time.
 /// </summary>
@@ -5,5 +7,6 @@ public static class GameTimer
 {
 	public static void TimeScale(float scale)
 	{
+		Time.timeScale = scale;
 	}
 }

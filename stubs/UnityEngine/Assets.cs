@@ -41,8 +41,13 @@ namespace UnityEngine
 	{
 	}
 
+	// Without the art a clip lasts a second.
 	public class AnimationClip : Object
 	{
+		public float length
+		{
+			get { return 1f; }
+		}
 	}
 
 	public enum WrapMode
@@ -73,6 +78,25 @@ namespace UnityEngine
 		public AnimationClip GetClip(string name)
 		{
 			return new AnimationClip { name = name };
+		}
+
+		// The clip named last keeps playing; nothing ends it but another.
+		private string playing;
+
+		public bool Play(string animation)
+		{
+			playing = animation;
+			return true;
+		}
+
+		public void CrossFade(string animation)
+		{
+			playing = animation;
+		}
+
+		public bool IsPlaying(string name)
+		{
+			return playing == name;
 		}
 	}
 

@@ -32,6 +32,17 @@ namespace UnityEngine
 			return new Vector3(a.x * d, a.y * d, a.z * d);
 		}
 
+		public static Vector3 operator -(Vector3 a, Vector3 b)
+		{
+			return new Vector3(a.x - b.x, a.y - b.y, a.z - b.z);
+		}
+
+		public static Vector3 Lerp(Vector3 a, Vector3 b, float t)
+		{
+			t = Math.Max(0, Math.Min(1, t));
+			return a + (b - a) * t;
+		}
+
 		public override string ToString()
 		{
 			return string.Format("({0:0.###}, {1:0.###}, {2:0.###})", x, y, z);
@@ -64,6 +75,19 @@ namespace UnityEngine
 			Quaternion q = new Quaternion();
 			q.euler = euler;
 			return q;
+		}
+
+		public static Quaternion Lerp(Quaternion a, Quaternion b, float t)
+		{
+			Vector3 from = a.euler, to = b.euler;
+			return Euler(new Vector3(Mathf.LerpAngle(from.x, to.x, t), Mathf.LerpAngle(from.y, to.y, t), Mathf.LerpAngle(from.z, to.z, t)));
+		}
+
+		// Turns the forward axis (z) to the direction, with no roll.
+		public static Quaternion LookRotation(Vector3 forward)
+		{
+			double flat = Math.Sqrt(forward.x * forward.x + forward.z * forward.z);
+			return Euler(new Vector3((float)(-Math.Atan2(forward.y, flat) * 180 / Math.PI), (float)(Math.Atan2(forward.x, forward.z) * 180 / Math.PI), 0));
 		}
 
 		public static Vector3 operator *(Quaternion rotation, Vector3 point)
@@ -116,6 +140,19 @@ namespace UnityEngine
 		public static float Abs(float f)
 		{
 			return Math.Abs(f);
+		}
+
+		public static int CeilToInt(float f)
+		{
+			return (int)Math.Ceiling(f);
+		}
+
+		// Interpolates between angles in degrees the short way round, t clamped to 0..1.
+		public static float LerpAngle(float a, float b, float t)
+		{
+			float delta = ((b - a) % 360 + 360) % 360;
+			if (delta > 180) delta -= 360;
+			return a + delta * Math.Max(0, Math.Min(1, t));
 		}
 	}
 }
