@@ -23,4 +23,8 @@ public static class GlobalHelper
 	// Coins price of a paid training and the attribute points it adds.
 	public static int TrainingCoins = 100;
 	public static int TrainingStep = 1;
+
+	// The tutorial fight: one round of a minute.
+	public static int TutorialRoundCount = 1;
+	public static float TutorialRoundTime = 60f;
 }
