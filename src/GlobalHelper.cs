@@ -14,4 +14,12 @@ public static class GlobalHelper
 
 	// Share of the opponent's AwardCoins paid for a loss or a draw.
 	public static float PrizeCoefLose = 0.5f;
+
+	// Quick play's round counts and round times (seconds); career fights take the first of each.
+	public static int[] RoundCounts = { 3, 6, 9, 12 };
+	public static int[] RoundTimes = { 60, 120, 180 };
+
+	// League points for a career win and a draw.
+	public static int CareerWinPoints = 3;
+	public static int CareerDrawPoints = 1;
 }

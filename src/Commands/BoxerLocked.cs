@@ -9,6 +9,7 @@ public class BoxerLocked : BoxingCommand
 
 	public override void Execute(Commander commander, object obj)
 	{
+		SelectBoxerNext.BoxerLocked(SelectBoxerNext.Selector(player).Current());
 		OnExecuteEnd(commander, obj);
 	}
 }

@@ -1,3 +1,6 @@
+/// <summary>
+/// Shows the career done popup with the player's final rank and reward, or hides it.
+/// </summary>
 public class CareerDoneShow : BoxingCommand
 {
 	private bool show;
@@ -9,6 +12,12 @@ public class CareerDoneShow : BoxingCommand
 
 	public override void Execute(Commander commander, object obj)
 	{
+		goPool.Find("careerdonepanel").SetActiveRecursively(show);
+		if (show) {
+			CareerManager career = SelectBoxerCareerLoopCharac.Career();
+			goPool.FindComponent<UILabel>("careerdone_rank").text = "Rank " + career.PlayerRank();
+			goPool.FindComponent<UILabel>("careerdone_reward").text = "+" + UIRankListAdapter.GetCareerReward(career);
+		}
 		OnExecuteEnd(commander, obj);
 	}
 }

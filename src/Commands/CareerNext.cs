@@ -1,3 +1,5 @@
+using Jalrinor.UI;
+
 public class CareerNext : BoxingCommand
 {
 	private bool next;
@@ -9,6 +11,9 @@ public class CareerNext : BoxingCommand
 
 	public override void Execute(Commander commander, object obj)
 	{
+		UIGallery gallery = goPool.FindComponent<UIGallery>("career_uigallery");
+		gallery.currentIndex = SelectSceneNext.Step(gallery.currentIndex, next, BoxingSqlite.GetInstance().GetCareers().Count);
+		CareerShow.Show();
 		OnExecuteEnd(commander, obj);
 	}
 }

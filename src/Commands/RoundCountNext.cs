@@ -1,3 +1,5 @@
+using Jalrinor.UI;
+
 public class RoundCountNext : BoxingCommand
 {
 	private bool next;
@@ -9,6 +11,9 @@ public class RoundCountNext : BoxingCommand
 
 	public override void Execute(Commander commander, object obj)
 	{
+		UIGallery gallery = goPool.FindComponent<UIGallery>("roundcount_uigallery");
+		gallery.currentIndex = SelectSceneNext.Step(gallery.currentIndex, next, GlobalHelper.RoundCounts.Length);
+		SelectSceneNext.Show();
 		OnExecuteEnd(commander, obj);
 	}
 }

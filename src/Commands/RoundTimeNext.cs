@@ -1,3 +1,5 @@
+using Jalrinor.UI;
+
 public class RoundTimeNext : BoxingCommand
 {
 	private bool next;
@@ -9,6 +11,9 @@ public class RoundTimeNext : BoxingCommand
 
 	public override void Execute(Commander commander, object obj)
 	{
+		UIGallery gallery = goPool.FindComponent<UIGallery>("roundtime_uigallery");
+		gallery.currentIndex = SelectSceneNext.Step(gallery.currentIndex, next, GlobalHelper.RoundTimes.Length);
+		SelectSceneNext.Show();
 		OnExecuteEnd(commander, obj);
 	}
 }

@@ -1,5 +1,8 @@
 using Jalrinor.UI;
 
+/// <summary>
+/// On to the career's next fight.
+/// </summary>
 public class SelectBoxerRankNext : BoxingCommand
 {
 	private UIEvent uiEvent;
@@ -11,6 +14,7 @@ public class SelectBoxerRankNext : BoxingCommand
 
 	public override void Execute(Commander commander, object obj)
 	{
+		BoxingUIEpic.GetInstance().Usurp(BoxingUIEpic.CharacterName.SelectBoxerCareer);
 		OnExecuteEnd(commander, obj);
 	}
 }

@@ -14,4 +14,42 @@ public class SelectBoxerCareerCharac : BoxingUIDominator
 	{
 		return "selectboxerpanel";
 	}
+
+	/// <summary>
+	/// The player's boxer against the career's next opponent, who may be fought while still locked;
+	/// waits until the boxer lists have loaded.
+	/// </summary>
+	private void ShowPair()
+	{
+		UIPlayerSelector player1 = SelectBoxerNext.Selector(1);
+		UIPlayerSelector player2 = SelectBoxerNext.Selector(2);
+		if (player1.Items == null || player2.Items == null) {
+			Handler.GetInstance().HandleDelay(message => ShowPair(), 0);
+			return;
+		}
+		CareerManager career = SelectBoxerCareerLoopCharac.Career();
+		player1.currentIndex = 0;
+		player2.SetCurrent(new BoxerInfo(BoxingSqlite.GetInstance().GetBoxer(career.boxers[career.NextOpponent() - 1]))).boxer.Locked = false;
+		SelectBoxerNext.ShowPlayer(1);
+		SelectBoxerNext.ShowPlayer(2);
+	}
+
+	public override void OnShowState(UICommandState state)
+	{
+		switch (state) {
+		case UICommandState.START:
+			goPool.Find(PanelName()).SetActiveRecursively(true);
+			ShowPair();
+			break;
+		}
+	}
+
+	public override void OnHideState(UICommandState state)
+	{
+		switch (state) {
+		case UICommandState.FINISH:
+			goPool.Find(PanelName()).SetActiveRecursively(false);
+			break;
+		}
+	}
 }

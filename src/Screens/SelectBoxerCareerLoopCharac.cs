@@ -14,4 +14,46 @@ public class SelectBoxerCareerLoopCharac : BoxingUIDominator
 	{
 		return "careerlooppanel";
 	}
+
+	/// <summary>
+	/// Opened after a career fight; a career all done shows the CareerDone popup.
+	/// </summary>
+	public override void Usurp(AbsUIEpic epic, AbsUIDominator usurped, object info)
+	{
+		base.Usurp(epic, usurped, info);
+		if (Career().IsAllDone()) {
+			epic.Assist(BoxingUIEpic.CharacterName.CareerDone);
+		}
+	}
+
+	/// <summary>
+	/// The league of the career being played.
+	/// </summary>
+	public static CareerManager Career()
+	{
+		return new CareerManager(((BoxingSelectBoxerParam)BoxingSceneParam.Get(BoxingSelectBoxerScene.NAME)).career);
+	}
+
+	public override void OnShowState(UICommandState state)
+	{
+		switch (state) {
+		case UICommandState.START:
+			goPool.Find(PanelName()).SetActiveRecursively(true);
+			CareerManager career = Career();
+			int next = career.NextOpponent();
+			goPool.FindComponent<UILabel>("loop_rank").text = "Rank " + career.PlayerRank();
+			goPool.FindComponent<UILabel>("loop_next").text = next < 0 ? "" : "Next: " + career.Name(next);
+			goPool.Find("btn_rn_next").SetActiveRecursively(next >= 0);
+			break;
+		}
+	}
+
+	public override void OnHideState(UICommandState state)
+	{
+		switch (state) {
+		case UICommandState.FINISH:
+			goPool.Find(PanelName()).SetActiveRecursively(false);
+			break;
+		}
+	}
 }

@@ -14,4 +14,23 @@ public class SelectBoxerRankCharac : BoxingUIDominator
 	{
 		return "rankpanel";
 	}
+
+	public override void OnShowState(UICommandState state)
+	{
+		switch (state) {
+		case UICommandState.START:
+			goPool.Find(PanelName()).SetActiveRecursively(true);
+			goPool.FindComponent<UIRankListAdapter>(PanelName()).Show(SelectBoxerCareerLoopCharac.Career());
+			break;
+		}
+	}
+
+	public override void OnHideState(UICommandState state)
+	{
+		switch (state) {
+		case UICommandState.FINISH:
+			goPool.Find(PanelName()).SetActiveRecursively(false);
+			break;
+		}
+	}
 }

@@ -14,4 +14,23 @@ public class SelectSceneCharac : BoxingUIDominator
 	{
 		return "selectscenepanel";
 	}
+
+	public override void OnShowState(UICommandState state)
+	{
+		switch (state) {
+		case UICommandState.START:
+			goPool.Find(PanelName()).SetActiveRecursively(true);
+			SelectSceneNext.Show();
+			break;
+		}
+	}
+
+	public override void OnHideState(UICommandState state)
+	{
+		switch (state) {
+		case UICommandState.FINISH:
+			goPool.Find(PanelName()).SetActiveRecursively(false);
+			break;
+		}
+	}
 }
