@@ -3,8 +3,9 @@ using UnityEngine;
 
 /// <summary>
 /// What the scene files would hold: the objects and components of each level, with their inspector
-/// fields. Every level has _UI with the screens (BoxingUIEpic) and the tap handling
-/// (BoxingUIHandler); the native bridge (UnityHandler with BoxingUnityHandler) lives across levels.
+/// fields. Every level but the loading one has _UI with the screens (BoxingUIEpic) and the tap
+/// handling (BoxingUIHandler); the native bridge (UnityHandler with BoxingUnityHandler) lives across
+/// levels.
 /// A level's own rows are the methods named after it, LEVEL_Part(), run in the order of their names.
 /// </summary>
 public static partial class SceneTable
@@ -18,9 +19,12 @@ public static partial class SceneTable
 			bridge.AddComponent<UnityHandler>();
 			bridge.AddComponent<BoxingUnityHandler>();
 		}
-		GameObject ui = new GameObject("_UI");
-		ui.AddComponent<BoxingUIEpic>();
-		ui.AddComponent<BoxingUIHandler>();
+		if (level != BoxingLoadingScene.NAME)
+		{
+			GameObject ui = new GameObject("_UI");
+			ui.AddComponent<BoxingUIEpic>();
+			ui.AddComponent<BoxingUIHandler>();
+		}
 
 		MethodInfo[] rows = typeof(SceneTable).GetMethods(BindingFlags.Static | BindingFlags.NonPublic);
 		System.Array.Sort(rows, (a, b) => string.CompareOrdinal(a.Name, b.Name));
