@@ -39,14 +39,15 @@ public static class Program
 		{
 			string old;
 			if (!before.TryGetValue(entry.Key, out old) && entry.Value[0] == '-') continue;
-			if (entry.Value == old || Flipped(entry.Key.transform.parent, now, before)) continue;
-			Console.WriteLine("  " + (Flipped(entry.Key.transform, now, before) ? entry.Value[0] + " " : "") + Name(entry.Key) + entry.Value.Substring(1));
+			bool follows = Flipped(entry.Key.transform.parent, now, before);
+			if (entry.Value == old || (follows && entry.Value.Length == 1)) continue;
+			Console.WriteLine("  " + (Flipped(entry.Key.transform, now, before) && !follows ? entry.Value[0] + " " : "") + Name(entry.Key) + entry.Value.Substring(1));
 		}
 		foreach (KeyValuePair<GameObject, string> entry in before)
 			if (!now.ContainsKey(entry.Key) && entry.Value[0] == '+') Console.WriteLine("  - " + Name(entry.Key));
 	}
 
-	// Shown or hidden since the last step; a child that only followed its parent is not listed.
+	// Shown or hidden since the last step; a child that followed its parent is listed only for its text.
 	static bool Flipped(Transform t, Dictionary<GameObject, string> now, Dictionary<GameObject, string> before)
 	{
 		string old;

@@ -240,4 +240,39 @@ public class FightTests : GameTest
 		Host.LevelLoaded -= count;
 		Assert.Equal(1, loads);
 	}
+
+	[Fact]
+	public void WinningACareerFinalSavesItUnlocksTheNextAndPaysTheReward()
+	{
+		Start();
+		BoxingPref.GetInstance().tutorialPlaying = true;
+		CareerManager league = new CareerManager(BoxingSqlite.GetInstance().GetCareers()[0]);
+		for (int opponent = 1; opponent <= 3; opponent++) {
+			league.Fight(0, opponent, 1, 0, 0);
+			league.LoopForPlayer(true);
+		}
+		league.FightFinals(0, league.NextOpponent(), true, 0, 0);
+		league.LoopForPlayer(true);
+		BoxingPlayingSceneParam param = new BoxingPlayingSceneParam();
+		param.sceneType = SceneType.Career;
+		param.career = league.career;
+		param.player1Info = BoxingSqlite.GetInstance().GetPlayerInfo();
+		param.player2Info = new BoxerInfo(BoxingSqlite.GetInstance().GetBoxer(league.boxers[league.NextOpponent() - 1]));
+		param.roundCount = 1;
+		param.roundTime = 60;
+		SceneManager.GetInstance().SetSceneParams("BoxingPlaying", param);
+		Application.LoadLevel("BoxingPlaying");
+		Run("wait 10");
+		int bucks = BoxingSqlite.GetInstance().GetBucks();
+		GameEvent.Post(GameEvent.GameEventType.RecoverFailed, 1);
+		Run("tap btn100", "wait 1");
+		Assert.Equal("SelectBoxerCareerLoop", Game.Screen());
+		Assert.Equal("CareerDone", Game.Popup());
+		Assert.Equal(bucks + 10, BoxingSqlite.GetInstance().GetBucks());
+		Assert.Equal("Win", BoxingSqlite.GetInstance().GetCareers()[0].State);
+		Assert.Equal(1, new CareerManager(BoxingSqlite.GetInstance().GetCareers()[0]).PlayerRank());
+		Assert.Equal("Available", BoxingSqlite.GetInstance().GetCareers()[1].State);
+		Assert.False(BoxingSqlite.GetInstance().GetScene("S02").Locked);
+		Assert.False(BoxingSqlite.GetInstance().GetBoxer("B04").Locked);
+	}
 }
