@@ -3,7 +3,7 @@ using Jalrinor.Excel.Json;
 /// <summary>
 /// The bucks store: one buy button a pack of the data, each under its own parent (bucks1, bucks2 ...).
 /// </summary>
-public class CurrencyBucksCharac : BoxingUIDominator
+public class CurrencyBucksCharac : BoxingPanelCharac
 {
 	public override string KeyName()
 	{
@@ -20,20 +20,10 @@ public class CurrencyBucksCharac : BoxingUIDominator
 		return "currencybuckspanel";
 	}
 
-	public override void OnShowState(UICommandState state)
+	protected override void Fill()
 	{
-		if (state == UICommandState.START) {
-			foreach (Bucks pack in BoxingSqlite.GetInstance().SelectAll<Bucks>()) {
-				UICurrency.Show(PanelName(), "bucks" + pack.NO, pack, pack.Count, pack.PriceDollars);
-			}
-			goPool.Find(PanelName()).SetActiveRecursively(true);
-		}
-	}
-
-	public override void OnHideState(UICommandState state)
-	{
-		if (state == UICommandState.FINISH) {
-			goPool.Find(PanelName()).SetActiveRecursively(false);
+		foreach (Bucks pack in BoxingSqlite.GetInstance().SelectAll<Bucks>()) {
+			UICurrency.Show(PanelName(), "bucks" + pack.NO, pack, pack.Count, pack.PriceDollars);
 		}
 	}
 }

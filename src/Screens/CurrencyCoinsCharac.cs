@@ -3,7 +3,7 @@ using Jalrinor.Excel.Json;
 /// <summary>
 /// The coins store: one buy button a pack of the data, each under its own parent (coins1, coins2 ...).
 /// </summary>
-public class CurrencyCoinsCharac : BoxingUIDominator
+public class CurrencyCoinsCharac : BoxingPanelCharac
 {
 	public override string KeyName()
 	{
@@ -20,20 +20,10 @@ public class CurrencyCoinsCharac : BoxingUIDominator
 		return "currencycoinspanel";
 	}
 
-	public override void OnShowState(UICommandState state)
+	protected override void Fill()
 	{
-		if (state == UICommandState.START) {
-			foreach (Coins pack in BoxingSqlite.GetInstance().SelectAll<Coins>()) {
-				UICurrency.Show(PanelName(), "coins" + pack.NO, pack, pack.Count, pack.PriceDollars);
-			}
-			goPool.Find(PanelName()).SetActiveRecursively(true);
-		}
-	}
-
-	public override void OnHideState(UICommandState state)
-	{
-		if (state == UICommandState.FINISH) {
-			goPool.Find(PanelName()).SetActiveRecursively(false);
+		foreach (Coins pack in BoxingSqlite.GetInstance().SelectAll<Coins>()) {
+			UICurrency.Show(PanelName(), "coins" + pack.NO, pack, pack.Count, pack.PriceDollars);
 		}
 	}
 }

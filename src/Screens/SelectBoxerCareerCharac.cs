@@ -1,4 +1,4 @@
-public class SelectBoxerCareerCharac : BoxingUIDominator
+public class SelectBoxerCareerCharac : BoxingPanelCharac
 {
 	public override string KeyName()
 	{
@@ -34,22 +34,8 @@ public class SelectBoxerCareerCharac : BoxingUIDominator
 		SelectBoxerNext.ShowPlayer(2);
 	}
 
-	public override void OnShowState(UICommandState state)
+	protected override void Fill()
 	{
-		switch (state) {
-		case UICommandState.START:
-			goPool.Find(PanelName()).SetActiveRecursively(true);
-			ShowPair();
-			break;
-		}
-	}
-
-	public override void OnHideState(UICommandState state)
-	{
-		switch (state) {
-		case UICommandState.FINISH:
-			goPool.Find(PanelName()).SetActiveRecursively(false);
-			break;
-		}
+		ShowPair();
 	}
 }

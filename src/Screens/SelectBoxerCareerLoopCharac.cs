@@ -1,4 +1,4 @@
-public class SelectBoxerCareerLoopCharac : BoxingUIDominator
+public class SelectBoxerCareerLoopCharac : BoxingPanelCharac
 {
 	public override string KeyName()
 	{
@@ -34,26 +34,12 @@ public class SelectBoxerCareerLoopCharac : BoxingUIDominator
 		return new CareerManager(((BoxingSelectBoxerParam)BoxingSceneParam.Get(BoxingSelectBoxerScene.NAME)).career);
 	}
 
-	public override void OnShowState(UICommandState state)
+	protected override void Fill()
 	{
-		switch (state) {
-		case UICommandState.START:
-			goPool.Find(PanelName()).SetActiveRecursively(true);
-			CareerManager career = Career();
-			int next = career.NextOpponent();
-			goPool.FindComponent<UILabel>("loop_rank").text = "Rank " + career.PlayerRank();
-			goPool.FindComponent<UILabel>("loop_next").text = next < 0 ? "" : "Next: " + career.Name(next);
-			goPool.Find("btn_rn_next").SetActiveRecursively(next >= 0);
-			break;
-		}
-	}
-
-	public override void OnHideState(UICommandState state)
-	{
-		switch (state) {
-		case UICommandState.FINISH:
-			goPool.Find(PanelName()).SetActiveRecursively(false);
-			break;
-		}
+		CareerManager career = Career();
+		int next = career.NextOpponent();
+		goPool.FindComponent<UILabel>("loop_rank").text = "Rank " + career.PlayerRank();
+		goPool.FindComponent<UILabel>("loop_next").text = next < 0 ? "" : "Next: " + career.Name(next);
+		goPool.Find("btn_rn_next").SetActiveRecursively(next >= 0);
 	}
 }

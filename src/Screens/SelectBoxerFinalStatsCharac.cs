@@ -1,6 +1,6 @@
 using Jalrinor.Boxing.Model;
 
-public class SelectBoxerFinalStatsCharac : BoxingUIDominator
+public class SelectBoxerFinalStatsCharac : BoxingPanelCharac
 {
 	public override string KeyName()
 	{
@@ -17,32 +17,18 @@ public class SelectBoxerFinalStatsCharac : BoxingUIDominator
 		return "finalstatspanel";
 	}
 
-	public override void OnShowState(UICommandState state)
+	protected override void Fill()
 	{
-		switch (state) {
-		case UICommandState.START:
-			goPool.Find(PanelName()).SetActiveRecursively(true);
-			BoxingSelectBoxerParam param = (BoxingSelectBoxerParam)BoxingSceneParam.Get(BoxingSelectBoxerScene.NAME);
-			goPool.FindComponent<UILabel>("fs_player1").text = param.player1Info.Name;
-			goPool.FindComponent<UILabel>("fs_player2").text = param.player2Info.Name;
-			for (int i = 0; i < param.referees.Count; i++) {
-				Referee referee = param.referees[i];
-				string card = referee.GetName() + ":";
-				for (int round = 0; round < param.roundStats.Count; round++) {
-					card += " " + referee.GetScore(0, round) + "-" + referee.GetScore(1, round);
-				}
-				goPool.FindComponent<UILabel>("fs_referee" + (i + 1)).text = card + " = " + referee.GetTotal(0) + "-" + referee.GetTotal(1);
+		BoxingSelectBoxerParam param = (BoxingSelectBoxerParam)BoxingSceneParam.Get(BoxingSelectBoxerScene.NAME);
+		goPool.FindComponent<UILabel>("fs_player1").text = param.player1Info.Name;
+		goPool.FindComponent<UILabel>("fs_player2").text = param.player2Info.Name;
+		for (int i = 0; i < param.referees.Count; i++) {
+			Referee referee = param.referees[i];
+			string card = referee.GetName() + ":";
+			for (int round = 0; round < param.roundStats.Count; round++) {
+				card += " " + referee.GetScore(0, round) + "-" + referee.GetScore(1, round);
 			}
-			break;
-		}
-	}
-
-	public override void OnHideState(UICommandState state)
-	{
-		switch (state) {
-		case UICommandState.FINISH:
-			goPool.Find(PanelName()).SetActiveRecursively(false);
-			break;
+			goPool.FindComponent<UILabel>("fs_referee" + (i + 1)).text = card + " = " + referee.GetTotal(0) + "-" + referee.GetTotal(1);
 		}
 	}
 }

@@ -1,4 +1,4 @@
-public class SelectBoxerQuickPlayCharac : BoxingUIDominator
+public class SelectBoxerQuickPlayCharac : BoxingPanelCharac
 {
 	public override string KeyName()
 	{
@@ -15,23 +15,9 @@ public class SelectBoxerQuickPlayCharac : BoxingUIDominator
 		return "selectboxerpanel";
 	}
 
-	public override void OnShowState(UICommandState state)
+	protected override void Fill()
 	{
-		switch (state) {
-		case UICommandState.START:
-			goPool.Find(PanelName()).SetActiveRecursively(true);
-			SelectBoxerNext.ShowPlayer(1);
-			SelectBoxerNext.ShowPlayer(2);
-			break;
-		}
-	}
-
-	public override void OnHideState(UICommandState state)
-	{
-		switch (state) {
-		case UICommandState.FINISH:
-			goPool.Find(PanelName()).SetActiveRecursively(false);
-			break;
-		}
+		SelectBoxerNext.ShowPlayer(1);
+		SelectBoxerNext.ShowPlayer(2);
 	}
 }

@@ -1,4 +1,4 @@
-public class SelectBoxerRankCharac : BoxingUIDominator
+public class SelectBoxerRankCharac : BoxingPanelCharac
 {
 	public override string KeyName()
 	{
@@ -15,22 +15,8 @@ public class SelectBoxerRankCharac : BoxingUIDominator
 		return "rankpanel";
 	}
 
-	public override void OnShowState(UICommandState state)
+	protected override void Fill()
 	{
-		switch (state) {
-		case UICommandState.START:
-			goPool.Find(PanelName()).SetActiveRecursively(true);
-			goPool.FindComponent<UIRankListAdapter>(PanelName()).Show(SelectBoxerCareerLoopCharac.Career());
-			break;
-		}
-	}
-
-	public override void OnHideState(UICommandState state)
-	{
-		switch (state) {
-		case UICommandState.FINISH:
-			goPool.Find(PanelName()).SetActiveRecursively(false);
-			break;
-		}
+		goPool.FindComponent<UIRankListAdapter>(PanelName()).Show(SelectBoxerCareerLoopCharac.Career());
 	}
 }

@@ -1,4 +1,4 @@
-public class SelectSceneCharac : BoxingUIDominator
+public class SelectSceneCharac : BoxingPanelCharac
 {
 	public override string KeyName()
 	{
@@ -15,22 +15,8 @@ public class SelectSceneCharac : BoxingUIDominator
 		return "selectscenepanel";
 	}
 
-	public override void OnShowState(UICommandState state)
+	protected override void Fill()
 	{
-		switch (state) {
-		case UICommandState.START:
-			goPool.Find(PanelName()).SetActiveRecursively(true);
-			SelectSceneNext.Show();
-			break;
-		}
-	}
-
-	public override void OnHideState(UICommandState state)
-	{
-		switch (state) {
-		case UICommandState.FINISH:
-			goPool.Find(PanelName()).SetActiveRecursively(false);
-			break;
-		}
+		SelectSceneNext.Show();
 	}
 }

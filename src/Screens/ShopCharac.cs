@@ -3,7 +3,7 @@ using Jalrinor.Cs;
 /// <summary>
 /// The shop screen; it opens on the rings tab.
 /// </summary>
-public class ShopCharac : BoxingUIDominator
+public class ShopCharac : BoxingPanelCharac
 {
 	public override string KeyName()
 	{
@@ -20,18 +20,8 @@ public class ShopCharac : BoxingUIDominator
 		return "shoppanel";
 	}
 
-	public override void OnShowState(UICommandState state)
+	protected override void Fill()
 	{
-		if (state == UICommandState.START) {
-			goPool.Find(PanelName()).SetActiveRecursively(true);
-			SingletonScript<Commander>.GetInstance().Execute(new ShopRings());
-		}
-	}
-
-	public override void OnHideState(UICommandState state)
-	{
-		if (state == UICommandState.FINISH) {
-			goPool.Find(PanelName()).SetActiveRecursively(false);
-		}
+		SingletonScript<Commander>.GetInstance().Execute(new ShopRings());
 	}
 }
