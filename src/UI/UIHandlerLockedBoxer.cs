@@ -1,12 +1,11 @@
 using System;
 using Jalrinor.Events;
 using Jalrinor.Excel.Json;
-using Jalrinor.UI;
 
 /// <summary>
-/// The locked boxer notice (boxerlockedpanel): the first career where beating the boxer unlocks it.
+/// The locked boxer notice: the first career where beating the boxer unlocks it.
 /// </summary>
-public class UIHandlerLockedBoxer : UIHandler
+public class UIHandlerLockedBoxer : UIHandlerLocked<UIHandlerLockedBoxer.LockedBoxerEvent>
 {
 	public class LockedBoxerEvent : IEvent
 	{
@@ -14,39 +13,28 @@ public class UIHandlerLockedBoxer : UIHandler
 		public BoxerInfo boxerInfo;
 	}
 
-	protected override void Awake()
+	protected override string Notice()
 	{
-		base.Awake();
-		EventManager.GetInstance().Register<LockedBoxerEvent>(OnLocked);
+		return "boxerlocked";
 	}
 
-	void OnDestroy()
+	protected override string Character()
 	{
-		EventManager.GetInstance().Unregister<LockedBoxerEvent>(OnLocked);
+		return BoxingUIEpic.CharacterName.BoxerLocked;
 	}
 
-	void OnLocked(LockedBoxerEvent lockedEvent)
+	protected override bool Closes(LockedBoxerEvent lockedEvent)
 	{
-		if (lockedEvent.close) {
-			UISwitcher.GetInstance().HidePopup("boxerlockedpanel");
-			return;
-		}
+		return lockedEvent.close;
+	}
+
+	protected override string Unlock(LockedBoxerEvent lockedEvent)
+	{
 		foreach (Career career in BoxingSqlite.GetInstance().GetCareers()) {
 			if (Array.IndexOf(career.Boxers.Split(','), lockedEvent.boxerInfo.boxer.UID) >= 0) {
-				GameObjectPool.GetInstance().FindComponent<UILabel>("boxerlocked_txt").text = "Beat " + lockedEvent.boxerInfo.Name + " in " + career.Name + " to unlock";
-				break;
+				return "Beat " + lockedEvent.boxerInfo.Name + " in " + career.Name + " to unlock";
 			}
 		}
-		UISwitcher.GetInstance().ShowPopup("boxerlockedpanel");
-		BoxingUIEpic.GetInstance().Assist(BoxingUIEpic.CharacterName.BoxerLocked);
-	}
-
-	protected override bool OnHandleAction(UIAction uiAction, string actionValue, UIEvent uiEvent)
-	{
-		if (!"close_boxerlocked".Equals(uiEvent.name)) {
-			return false;
-		}
-		BoxingUIEpic.GetInstance().Retire(BoxingUIEpic.CharacterName.BoxerLocked);
-		return true;
+		return null;
 	}
 }

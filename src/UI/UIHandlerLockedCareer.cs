@@ -1,12 +1,11 @@
 using System.Collections.Generic;
 using Jalrinor.Events;
 using Jalrinor.Excel.Json;
-using Jalrinor.UI;
 
 /// <summary>
-/// The locked career notice (careerlockedpanel): the career whose win makes this one available.
+/// The locked career notice: the career whose win makes this one available.
 /// </summary>
-public class UIHandlerLockedCareer : UIHandler
+public class UIHandlerLockedCareer : UIHandlerLocked<UIHandlerLockedCareer.LockedCareerEvent>
 {
 	public class LockedCareerEvent : IEvent
 	{
@@ -14,39 +13,29 @@ public class UIHandlerLockedCareer : UIHandler
 		public Career career;
 	}
 
-	protected override void Awake()
+	protected override string Notice()
 	{
-		base.Awake();
-		EventManager.GetInstance().Register<LockedCareerEvent>(OnLocked);
+		return "careerlocked";
 	}
 
-	void OnDestroy()
+	protected override string Character()
 	{
-		EventManager.GetInstance().Unregister<LockedCareerEvent>(OnLocked);
+		return BoxingUIEpic.CharacterName.CareerLocked;
 	}
 
-	void OnLocked(LockedCareerEvent lockedEvent)
+	protected override bool Closes(LockedCareerEvent lockedEvent)
 	{
-		if (lockedEvent.close) {
-			UISwitcher.GetInstance().HidePopup("careerlockedpanel");
-			return;
-		}
+		return lockedEvent.close;
+	}
+
+	protected override string Unlock(LockedCareerEvent lockedEvent)
+	{
 		List<Career> careers = BoxingSqlite.GetInstance().GetCareers();
 		for (int i = 1; i < careers.Count; i++) {
 			if (careers[i].No == lockedEvent.career.No) {
-				GameObjectPool.GetInstance().FindComponent<UILabel>("careerlocked_txt").text = "Win " + careers[i - 1].Name + " to unlock " + lockedEvent.career.Name;
+				return "Win " + careers[i - 1].Name + " to unlock " + lockedEvent.career.Name;
 			}
 		}
-		UISwitcher.GetInstance().ShowPopup("careerlockedpanel");
-		BoxingUIEpic.GetInstance().Assist(BoxingUIEpic.CharacterName.CareerLocked);
-	}
-
-	protected override bool OnHandleAction(UIAction uiAction, string actionValue, UIEvent uiEvent)
-	{
-		if (!"close_careerlocked".Equals(uiEvent.name)) {
-			return false;
-		}
-		BoxingUIEpic.GetInstance().Retire(BoxingUIEpic.CharacterName.CareerLocked);
-		return true;
+		return null;
 	}
 }

@@ -1,12 +1,11 @@
 using System.Collections.Generic;
 using Jalrinor.Events;
 using Jalrinor.Excel.Json;
-using Jalrinor.UI;
 
 /// <summary>
-/// The locked ring notice (scenelockedpanel): the career whose win unlocks the ring.
+/// The locked ring notice: the career whose win unlocks the ring.
 /// </summary>
-public class UIHandlerLockedScene : UIHandler
+public class UIHandlerLockedScene : UIHandlerLocked<UIHandlerLockedScene.LockedSceneEvent>
 {
 	public class LockedSceneEvent : IEvent
 	{
@@ -14,39 +13,29 @@ public class UIHandlerLockedScene : UIHandler
 		public Scene scene;
 	}
 
-	protected override void Awake()
+	protected override string Notice()
 	{
-		base.Awake();
-		EventManager.GetInstance().Register<LockedSceneEvent>(OnLocked);
+		return "scenelocked";
 	}
 
-	void OnDestroy()
+	protected override string Character()
 	{
-		EventManager.GetInstance().Unregister<LockedSceneEvent>(OnLocked);
+		return BoxingUIEpic.CharacterName.SceneLocked;
 	}
 
-	void OnLocked(LockedSceneEvent lockedEvent)
+	protected override bool Closes(LockedSceneEvent lockedEvent)
 	{
-		if (lockedEvent.close) {
-			UISwitcher.GetInstance().HidePopup("scenelockedpanel");
-			return;
-		}
+		return lockedEvent.close;
+	}
+
+	protected override string Unlock(LockedSceneEvent lockedEvent)
+	{
 		List<Career> careers = BoxingSqlite.GetInstance().GetCareers();
 		for (int i = 1; i < careers.Count; i++) {
 			if (careers[i].Scene == lockedEvent.scene.UID) {
-				GameObjectPool.GetInstance().FindComponent<UILabel>("scenelocked_txt").text = "Win " + careers[i - 1].Name + " to unlock " + lockedEvent.scene.Name;
+				return "Win " + careers[i - 1].Name + " to unlock " + lockedEvent.scene.Name;
 			}
 		}
-		UISwitcher.GetInstance().ShowPopup("scenelockedpanel");
-		BoxingUIEpic.GetInstance().Assist(BoxingUIEpic.CharacterName.SceneLocked);
-	}
-
-	protected override bool OnHandleAction(UIAction uiAction, string actionValue, UIEvent uiEvent)
-	{
-		if (!"close_scenelocked".Equals(uiEvent.name)) {
-			return false;
-		}
-		BoxingUIEpic.GetInstance().Retire(BoxingUIEpic.CharacterName.SceneLocked);
-		return true;
+		return null;
 	}
 }
