@@ -38,16 +38,21 @@ public static class Program
 		foreach (KeyValuePair<GameObject, string> entry in now)
 		{
 			string old;
-			if (!before.TryGetValue(entry.Key, out old) && entry.Value[0] == '-') continue;
-			bool follows = Flipped(entry.Key.transform.parent, now, before);
-			if (entry.Value == old || (follows && entry.Value.Length == 1)) continue;
-			Console.WriteLine("  " + (Flipped(entry.Key.transform, now, before) && !follows ? entry.Value[0] + " " : "") + Name(entry.Key) + entry.Value.Substring(1));
+			bool known = before.TryGetValue(entry.Key, out old);
+			if (known ? entry.Value == old : entry.Value[0] == '-') continue;
+			bool flipped = !known || old[0] != entry.Value[0];
+			bool follows = flipped && Flipped(entry.Key.transform.parent, now, before);
+			if (follows && (entry.Value[0] == '-' || entry.Value.Length == 1)) continue;
+			Console.WriteLine("  " + (flipped && !follows ? entry.Value[0] + " " : "") + Name(entry.Key) + entry.Value.Substring(1));
 		}
 		foreach (KeyValuePair<GameObject, string> entry in before)
-			if (!now.ContainsKey(entry.Key) && entry.Value[0] == '+') Console.WriteLine("  - " + Name(entry.Key));
+		{
+			Transform parent = entry.Key.transform.parent;
+			if (!now.ContainsKey(entry.Key) && entry.Value[0] == '+' && (parent == null || now.ContainsKey(parent.gameObject))) Console.WriteLine("  - " + Name(entry.Key));
+		}
 	}
 
-	// Shown or hidden since the last step; a child that followed its parent is listed only for its text.
+	// Shown or hidden since the last step.
 	static bool Flipped(Transform t, Dictionary<GameObject, string> now, Dictionary<GameObject, string> before)
 	{
 		string old;
