@@ -157,6 +157,9 @@ public class FightTests : GameTest
 		Run("native pause");
 		Assert.True(Shown("pausedpanel"));
 		Assert.False(Clock.isRunning);
+		Run("tap bg102playing");
+		Assert.False(BoxingPref.GetInstance().soundOn);
+		Assert.Equal("toggle_off", Find<UISprite>("SoundToggle").spriteName);
 		Run("tap btn_continue_playing");
 		Assert.False(Shown("pausedpanel"));
 		Assert.True(Clock.isRunning);

@@ -129,6 +129,8 @@ public class GymTests : GameTest
 		StartGym(GymExercise.ExerciseType.Sandbag);
 		Run("tap pause_gym", "tap bg103gym");
 		Assert.False(BoxingPref.GetInstance().musicOn);
+		Assert.Equal("toggle_off", Find<UISprite>("MusicToggle").spriteName);
+		Assert.False(Find<AudioSource>(SoundManager.MUSIC).isPlaying);
 		Run("tap bg104gym", "tap bg101gym");
 		Assert.True(BoxingPref.GetInstance().musicOn);
 		Assert.False(BoxingPref.GetInstance().soundOn);

@@ -18,12 +18,17 @@ public class MenuTests : GameTest
 	public void OptionsOpensThroughTheFadeAndBackReturns()
 	{
 		Start();
+		BoxingPref.GetInstance().musicOn = false;
 		Run("tap btn_options");
 		Assert.Equal("Options", Game.Screen());
 		Assert.False(Shown("mainmenupanel"));
+		Assert.True(Shown("optionspanel"));
+		Assert.Equal("toggle_off", Find<UISprite>("MusicToggle").spriteName);
+		Assert.Equal("toggle_on", Find<UISprite>("SoundToggle").spriteName);
 		Run("back");
 		Assert.Equal("MainMenu", Game.Screen());
 		Assert.True(Shown("mainmenupanel"));
+		Assert.False(Shown("optionspanel"));
 		// Nothing to go back to: the main menu stays.
 		Run("tap btn11options");
 		Assert.Equal("MainMenu", Game.Screen());
