@@ -29,33 +29,40 @@ public class DailyBonusReward : BoxingCommand
 		{
 			if (!DailyBonusCheck.Taken())
 			{
-				Remaining reward = BoxingSqlite.GetInstance().GetRemaining("Day" + (today + 1));
-				switch (reward.UID)
-				{
-				case "Coins":
-					BoxingSqlite.GetInstance().IncreaseCoins(reward.Count);
-					break;
-				case "Bucks":
-					BoxingSqlite.GetInstance().IncreaseBucks(reward.Count);
-					break;
-				case "Energy":
-					BoxingPref.GetInstance().energyCurrent += reward.Count;
-					EventManager.GetInstance().Post(new BoxingUIHandler.EnergyEvent(BoxingUIHandler.EnergyEvent.UPDATE));
-					break;
-				}
+				Credit(BoxingSqlite.GetInstance().GetRemaining("Day" + (today + 1)), uiEvent);
 				PlayerPrefs.SetInt(DailyBonusCheck.TAKEN, PlayerPrefs.GetInt(DailyBonusCheck.DAY));
-				if (uiEvent != null && reward.UID != "Energy")
-				{
-					CurrencyAnim.CurrencyAnimEvent animEvent = new CurrencyAnim.CurrencyAnimEvent();
-					animEvent.anchor = uiEvent.GetComponent<UIAnchor>();
-					animEvent.currency = reward.UID;
-					animEvent.currencyCount = reward.Count;
-					EventManager.GetInstance().Post(animEvent);
-				}
 			}
 			BoxingUIEpic.GetInstance().Retire(BoxingUIEpic.CharacterName.DailyBonus);
 			goPool.Find("btn_mm_dailybonus").SetActiveRecursively(false);
 		}
 		OnExecuteEnd(commander, obj);
+	}
+
+	/// <summary>
+	/// Credits a reward: coins and bucks fly from the tapped button, energy updates its bar.
+	/// </summary>
+	public static void Credit(Remaining reward, UIEvent from)
+	{
+		switch (reward.UID)
+		{
+		case "Coins":
+			BoxingSqlite.GetInstance().IncreaseCoins(reward.Count);
+			break;
+		case "Bucks":
+			BoxingSqlite.GetInstance().IncreaseBucks(reward.Count);
+			break;
+		case "Energy":
+			BoxingPref.GetInstance().energyCurrent += reward.Count;
+			EventManager.GetInstance().Post(new BoxingUIHandler.EnergyEvent(BoxingUIHandler.EnergyEvent.UPDATE));
+			return;
+		}
+		if (from != null)
+		{
+			CurrencyAnim.CurrencyAnimEvent animEvent = new CurrencyAnim.CurrencyAnimEvent();
+			animEvent.anchor = from.GetComponent<UIAnchor>();
+			animEvent.currency = reward.UID;
+			animEvent.currencyCount = reward.Count;
+			EventManager.GetInstance().Post(animEvent);
+		}
 	}
 }

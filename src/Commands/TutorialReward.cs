@@ -1,5 +1,3 @@
-using Jalrinor.Events;
-using Jalrinor.Excel.Json;
 using Jalrinor.UI;
 
 /// <summary>
@@ -18,23 +16,7 @@ public class TutorialReward : BoxingCommand
 	{
 		if (!BoxingPref.GetInstance().tutorialReward) {
 			BoxingPref.GetInstance().tutorialReward = true;
-			Remaining gift = BoxingSqlite.GetInstance().GetRemaining("TutorialGift");
-			switch (gift.UID) {
-			case "Coins":
-				BoxingSqlite.GetInstance().IncreaseCoins(gift.Count);
-				break;
-			case "Bucks":
-				BoxingSqlite.GetInstance().IncreaseBucks(gift.Count);
-				break;
-			case "Energy":
-				BoxingPref.GetInstance().energyCurrent += gift.Count;
-				break;
-			}
-			CurrencyAnim.CurrencyAnimEvent animEvent = new CurrencyAnim.CurrencyAnimEvent();
-			animEvent.anchor = uiEvent.GetComponent<UIAnchor>();
-			animEvent.currency = gift.UID;
-			animEvent.currencyCount = gift.Count;
-			EventManager.GetInstance().Post(animEvent);
+			DailyBonusReward.Credit(BoxingSqlite.GetInstance().GetRemaining("TutorialGift"), uiEvent);
 		}
 		OnExecuteEnd(commander, obj);
 	}
