@@ -16,7 +16,7 @@ public static class Program
 		if (string.IsNullOrEmpty(data)) data = Path.Combine(Environment.CurrentDirectory, "boxing-data");
 		Console.WriteLine("commands: tap NAME | tap PARENT/NAME | back | wait SECONDS | native pause|resume|exit|fullscreenclosed | video ID | type TEXT | screentap | quit");
 		Game.Start(data, "BoxingMainMenu");
-		Print(null, null);
+		Print(Snapshot(), null);
 		string line;
 		while ((line = Console.ReadLine()) != null)
 		{
@@ -34,7 +34,7 @@ public static class Program
 		string popup = Game.Popup();
 		Console.WriteLine("[" + Application.loadedLevelName + "] screen " + Game.Screen() + (popup == "" ? "" : ", popup " + popup));
 		Console.WriteLine("coins " + BoxingSqlite.GetInstance().GetCoins() + ", bucks " + BoxingSqlite.GetInstance().GetBucks() + ", energy " + BoxingPref.GetInstance().energyCurrent + "/" + BoxingPref.GetInstance().energyMax);
-		if (before == null) return;
+		if (before == null) before = new Dictionary<GameObject, string>();
 		foreach (KeyValuePair<GameObject, string> entry in now)
 		{
 			string old;
