@@ -91,6 +91,7 @@ public class FightTests : GameTest
 		Assert.True(Find<UILabel>("rest_continue").enabled);
 		Run("screentap");
 		Assert.Equal("ROUND 3", Text("fight_round"));
+		Assert.False(Shown("rest_continue"));
 		int coins = BoxingSqlite.GetInstance().GetCoins();
 		Run("wait 3");
 		Assert.True(Shown("scoreboardpanel"));

@@ -31,7 +31,7 @@ public static partial class SceneTable
 		Obj("AIGameManager").active = false;
 	}
 
-	// The fight panel, the pause panel and the round stats.
+	// The fight panel, the pause panel and the round stats with the rest's prompt.
 	static void BoxingPlaying_Panels()
 	{
 		foreach (string label in new[] { "fight_player1", "fight_player2", "fight_round" }) Add<UILabel>("fightpanel/" + label);
@@ -41,7 +41,7 @@ public static partial class SceneTable
 			Obj("pausedpanel/" + button);
 		foreach (string label in new[] { "rs_round", "rs_punches1", "rs_punches2", "rs_hits1", "rs_hits2", "rs_knockdowns1", "rs_knockdowns2" })
 			Add<UILabel>("roundstatspanel/" + label);
-		Add<UILabel>("rest_continue", label => label.text = "Tap to continue");
+		Add<UILabel>("roundstatspanel/rest_continue", label => label.text = "Tap to continue");
 		foreach (string panel in new[] { "fightpanel", "pausedpanel", "roundstatspanel" }) Obj(panel).active = false;
 	}
 }
