@@ -83,6 +83,7 @@ public class BoxerTests : GameTest
 		Run("back");
 		Assert.False(Shown("btn_tutorialgift"));
 		Assert.Equal(800, Player().Coins);
+		Assert.Equal("+300", Find<UILabel>("currencyanim_count").text);
 		Assert.True(Shown("flagpanel01"));
 		Start("BoxingBoxer");
 		Assert.False(Shown("btn_tutorialgift"));
