@@ -341,6 +341,7 @@ public class BoxingUIHandler : UIHandler
 			CareerManager cm=new CareerManager(sceneParamBtnRestart.career);
 
 			cm.Reset();
+			BoxingSqlite.GetInstance().Update(cm);
 			
 			sceneParamBtnRestart.career=cm.career;
 			SceneManager.GetInstance().SetSceneParams(BoxingSelectBoxerScene.NAME,sceneParamBtnRestart);
