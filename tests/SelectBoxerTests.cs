@@ -92,10 +92,12 @@ public class SelectBoxerTests : GameTest
 		Assert.True(Shown("lock02"));
 		Run("tap lock02");
 		Assert.Equal("Beat Big Sam in Amateur Cup to unlock", Text("boxerlocked_txt"));
+		Run("tap close_boxerlocked", "tap arrows05", "tap arrows05", "tap lock02");
+		Assert.Equal("Win National Title to unlock The Hammer", Text("boxerlocked_txt"));
 		Run("tap close_boxerlocked", "tap fight01");
 		Assert.Equal("BoxerLocked", Game.Popup());
 		Assert.Equal(5, BoxingPref.GetInstance().energyCurrent);
-		Run("tap close_boxerlocked", "tap inv_arrows07");
+		Run("tap close_boxerlocked", "tap inv_arrows07", "tap inv_arrows07", "tap inv_arrows07");
 		BoxingPref.GetInstance().energyCurrent = 0;
 		Run("tap fight01");
 		Assert.Equal("Energy", Game.Popup());
@@ -174,10 +176,17 @@ public class SelectBoxerTests : GameTest
 		Assert.False(Shown("btn_rn_next"));
 		Run("tap btn_careerdone");
 		Assert.False(Shown("careerdonepanel"));
+		// A restart in the league is kept: back on the map, the career starts over.
+		CareerManager midway = League(Amateur());
+		BoxingSqlite.GetInstance().Update(midway);
+		Param(SceneType.CareerLoop, midway.career);
+		Open();
 		Run("tap btn_rn_restart");
 		Assert.Equal("Iron Jack", Text("name02"));
 		Run("tap btn11selectboxer", "wait 1");
 		Assert.Equal("CareerMap", Game.Screen());
+		Run("tap career_next");
+		Assert.Equal("Iron Jack", Text("name02"));
 	}
 
 	[Fact]
