@@ -9,7 +9,7 @@ public class GymMainTutorialManager : MonoBehaviour
 	public void PlayingTutorial()
 	{
 		GameObjectPool.GetInstance().Find("UI_Tutorial_GymMain").SetActiveRecursively(true);
-		GetComponent<TapRecognizer>();
+		Jalrinor.Components.ComponentHelper.Get<TapRecognizer>(this.gameObject);
 	}
 
 	void OnTap(TapGesture gesture)
