@@ -44,17 +44,17 @@ public class BoxerGymCharac : BoxingUIDominator
 		SingletonScript<Commander>.GetInstance().ExecuteCommandQueue(new AbsCommand[] { new BoxerInit(), new BoxerGym() });
 
 		BoxingUIEpic.RunUICommand("titlepanelgym", "gym_topIn");
-		// Each panel animates in only after the previous command reports HideComplete, so the
+		// Each panel animates in only after the previous command reports FINISH, so the
 		// three panels appear one after another.
 		BoxingUIEpic.RunUICommand("gympanel01", "gym_bottomIn", (UICommandState state) => 
 		{ 
 			switch(state) {
-			case UICommandState.HideComplete:
+			case UICommandState.FINISH:
 				BoxingUIEpic.RunUICommand("gympanel02", "gym_attrIn");
 				BoxingUIEpic.RunUICommand("gympanel03", "gym_trainingIn", (UICommandState stateB) => 
 				{ 
 					switch(stateB) {
-					case UICommandState.HideComplete:
+					case UICommandState.FINISH:
 						// Until tutorialGymMain is set, the gym tutorial plays; afterwards both
 						// tutorial overlays stay hidden.
 						if (!BoxingPref.GetInstance().tutorialGymMain)

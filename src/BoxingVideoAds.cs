@@ -43,15 +43,15 @@ public class BoxingVideoAds : AbsVideoAds<BoxingVideoAds>, IEvent
 
     public override void ShowVideo(string id)
     {
-        Adunion4Unity.Instance.ShowVideoAd("21");
-        AdVedioCallBack.Instance.SetCallback(Reward);
         if (IsKeyAvailable(id))
         {
+            Adunion4Unity.Instance.ShowVideoAd("21");
+            AdVedioCallBack.Instance.SetCallback(Reward);
             base.ShowVideo(id);
         }
         else
         {
-            currentId = id;
+            currentId = null;
             try
             {
                 UnityEngine.AndroidJavaClass jc = new UnityEngine.AndroidJavaClass("com.unity3d.player.UnityPlayer");

@@ -65,7 +65,7 @@ public class RoundRestState : BoxingFSMState {
                     Jalrinor.Components.ComponentHelper.Get<TapRecognizer>(this.gameObject);
                     
                     // The fade can finish after the state has already left, so setup runs only
-                    // while it is still active.
+                    // while it is still active; else the round girl goes again.
                     if(this.active) {
                     	
                         BoxingGameInfo gameInfo = GameManager.GetInstance().gameInfo;
@@ -93,6 +93,8 @@ public class RoundRestState : BoxingFSMState {
                         
                         Adunion4Unity.Instance.ShowBanner("3");
                         
+                    } else {
+                        GameObject.Destroy(this.roundGirlPath);
                     }
                     
                     // Camera timeline: shot 1 at 0 s, shot 2 at 4 s (taps allowed from here), shot

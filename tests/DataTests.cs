@@ -131,6 +131,8 @@ public class DataTests : GameTest
 		Assert.Equal(3, BoxingPref.GetInstance().energyCurrent);
 		Assert.Equal("energy_01", Find<UISprite>("videoreward_icon01").spriteName);
 		Assert.False(Ads.IsKeyAvailable("energy"));
+		Videos("energy", 1);
+		Assert.Equal(3, BoxingPref.GetInstance().energyCurrent);
 		Videos("bucks", 3);
 		Assert.Equal(23, Db.GetBucks());
 		Assert.False(Ads.IsKeyAvailable("bucks"));
