@@ -170,16 +170,16 @@ public class RoundRestState : BoxingFSMState {
 		
 	}
 
-	public override void OnInactive (Jalrinor.FSM.IFSMManager fsmManager, Jalrinor.FSM.AbsFSMState infeirior)
+	public override void OnInactive (Jalrinor.FSM.IFSMManager fsmManager, Jalrinor.FSM.AbsFSMState inferior)
 	{
-		base.OnInactive (fsmManager, infeirior);
+		base.OnInactive (fsmManager, inferior);
 	}
 	
 	public override void OnActiveDone (Jalrinor.FSM.IFSMManager fsmManager, Jalrinor.FSM.AbsFSMState predecessor)
 	{
 	}
 	
-	public override void OnInactiveDone (Jalrinor.FSM.IFSMManager fsmManager, Jalrinor.FSM.AbsFSMState infeirior)
+	public override void OnInactiveDone (Jalrinor.FSM.IFSMManager fsmManager, Jalrinor.FSM.AbsFSMState inferior)
 	{
 	}
 

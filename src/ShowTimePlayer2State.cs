@@ -16,16 +16,16 @@ public class ShowTimePlayer2State : BoxingFSMState {
 		OnInactive(fsmManager, null);
 	}
 
-	public override void OnInactive (Jalrinor.FSM.IFSMManager fsmManager, Jalrinor.FSM.AbsFSMState infeirior)
+	public override void OnInactive (Jalrinor.FSM.IFSMManager fsmManager, Jalrinor.FSM.AbsFSMState inferior)
 	{
-		base.OnInactive (fsmManager, infeirior);
+		base.OnInactive (fsmManager, inferior);
 	}
 	
 	public override void OnActiveDone (Jalrinor.FSM.IFSMManager fsmManager, Jalrinor.FSM.AbsFSMState predecessor)
 	{
 	}
 	
-	public override void OnInactiveDone (Jalrinor.FSM.IFSMManager fsmManager, Jalrinor.FSM.AbsFSMState infeirior)
+	public override void OnInactiveDone (Jalrinor.FSM.IFSMManager fsmManager, Jalrinor.FSM.AbsFSMState inferior)
 	{
 	}
 
