@@ -189,11 +189,11 @@ public class BoxingUIHandler : UIHandler
 			break;
 		
 		case "btn_ss_next":
-			UISceneSelector sceneAdapter=GameObjectPool.GetInstance().FindComponent<UISceneSelector>("Scene");
+			UISceneSelector sceneSelector=GameObjectPool.GetInstance().FindComponent<UISceneSelector>("Scene");
 			UIGallery uiGallery=GameObjectPool.GetInstance().FindComponent<UIGallery>("scene_uigallery");
 			// Reads the ring at the gallery's current index. A locked ring posts a locked event in
 			// place of moving on to boxer selection.
-			global::Jalrinor.Excel.Json.Scene scene=sceneAdapter.GetItem(uiGallery.currentIndex);
+			global::Jalrinor.Excel.Json.Scene scene=sceneSelector.GetItem(uiGallery.currentIndex);
 			if(scene!=null&&scene.Locked)
 			{
 				SceneLocked (scene);

@@ -42,7 +42,7 @@ public class RoundRestState : BoxingFSMState {
                     
                     // This path follows the prefab's bone hierarchy; renaming any bone breaks the
                     // lookup and throws.
-                    GameObject gameObject = roundGirlPath.transform.Find("Roundgirl/Bip001/Bip001 Pelvis/Bip001 Spine/" +
+                    GameObject roundBrand = roundGirlPath.transform.Find("Roundgirl/Bip001/Bip001 Pelvis/Bip001 Spine/" +
                         "Bip001 Spine1/Bip001 Neck/Bip001 R Clavicle/Bip001 R UpperArm/Bip001 R Forearm/Bip001 R Hand/roundbrand_01").gameObject;
                     
                     string textureName;
@@ -55,7 +55,7 @@ public class RoundRestState : BoxingFSMState {
                     }
                     
 					Dev.Log.D(textureName);
-                    gameObject.GetComponent<MeshRenderer>().material.mainTexture = Jalrinor.Res.ResManager.Load<Texture>("Textures/Brand/" + textureName);
+                    roundBrand.GetComponent<MeshRenderer>().material.mainTexture = Jalrinor.Res.ResManager.Load<Texture>("Textures/Brand/" + textureName);
                     
                     // Taps stay blocked until the second camera shot, so the opening shots cannot
                     // be skipped.

@@ -46,12 +46,12 @@ public class ShowTimePlayer2State : BoxingFSMState {
 	
 	private void GameStart() {
         // 重置游戏
-        GameObject gameObject1 = GameObjectPool.GetInstance().Find("player1");
-        GameObject gameObject2 = GameObjectPool.GetInstance().Find("player2");
+        GameObject player1 = GameObjectPool.GetInstance().Find("player1");
+        GameObject player2 = GameObjectPool.GetInstance().Find("player2");
         
-        BoxerAnimationHelper.DoAction(gameObject1, BoxerUtils.Strategy.relax);
+        BoxerAnimationHelper.DoAction(player1, BoxerUtils.Strategy.relax);
         // Only player 2 is moved to its waiting spot; player 1 just returns to the relax pose.
-        gameObject2.transform.position = GameManager.player2WaitingPosition;
+        player2.transform.position = GameManager.player2WaitingPosition;
 
         GameEvent.Post(GameEvent.GameEventType.GameStart);
 	}
