@@ -55,7 +55,7 @@ public class BoxerChooseCharac : BoxingUIDominator
     public override void Usurped(AbsUIEpic epic, AbsUIDominator usurper, object info) {
         // Going to the profile screen hides only the name and title panels instead of running the
         // base handling, so the rest of this screen stays in place under the profile.
-        if (((AbsUICharacter)usurper).Name.Equals(BoxingUIEpic.CharacterName.BoxerProfile))
+        if (usurper.Name.Equals(BoxingUIEpic.CharacterName.BoxerProfile))
         {
             goPool.Find("namepanel01").SetActiveRecursively(false);
             goPool.Find("titlepanelchooseyourfighter").SetActiveRecursively(false);

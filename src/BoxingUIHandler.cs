@@ -109,7 +109,6 @@ public class BoxingUIHandler : UIHandler
 			if(BoxingUIEpic.GetInstance().potentate!=null&&BoxingUIEpic.CharacterName.MainMenu.Equals(BoxingUIEpic.GetInstance().potentate.Name))
 			{
 				SceneManager sceneManager = SceneManager.GetInstance ();
-				BoxingSqlite sqlite = BoxingSqlite.GetInstance();
 				switch(uiEvent.name)
 				{
 					case "btn_mm_quickplay":{
@@ -780,11 +779,9 @@ public class BoxingUIHandler : UIHandler
 		case "btn_energy":
 		case "energy01":
         case "frame03":
-			int ec=BoxingPref.GetInstance().energyCurrent;
-			int em=BoxingPref.GetInstance().energyMax;
 			// The energy popup opens only when energy is below its maximum. With a full bar the
 			// tap does nothing.
-			if(ec<em)
+			if(BoxingPref.GetInstance().energyCurrent<BoxingPref.GetInstance().energyMax)
 			{
 				Assist(BoxingUIEpic.CharacterName.Energy);
 				FlurryLogger.Energy_Open("PlusButton");
@@ -961,7 +958,7 @@ public class BoxingUIHandler : UIHandler
 	}
 	void Suppress(string suppresserName)
 	{
-		BoxingUIEpic.GetInstance ().Suppress ((object)suppresserName);
+		BoxingUIEpic.GetInstance ().Suppress (suppresserName);
 	}
 	
 	void OnAchievementEvent(Jalrinor.Achievements.AbsAchievementEvent achievement)

@@ -103,7 +103,6 @@ public class RoundRestState : BoxingFSMState {
                     // has already been left.
                     Handler.GetInstance().HandleDelay(delegate(Handler.Message m) {
                         if(this.active) {
-                            GameObject lcamera = GameObjectPool.GetInstance().Find("playing_camera");
                             GameObject target = GameObjectPool.GetInstance().Find("roundgirl_camera1");
                             LookAt look = GameObjectPool.GetInstance().FindComponent<LookAt>("playing_camera");
                             look.location = target;
@@ -114,7 +113,6 @@ public class RoundRestState : BoxingFSMState {
 
                     Handler.GetInstance().HandleDelay(delegate(Handler.Message m) {
                         if(this.active) {
-                            GameObject lcamera = GameObjectPool.GetInstance().Find("playing_camera");
                             GameObject target = GameObjectPool.GetInstance().Find("roundgirl_camera2");
                             LookAt look = GameObjectPool.GetInstance().FindComponent<LookAt>("playing_camera");
                             look.location = target;
@@ -127,7 +125,6 @@ public class RoundRestState : BoxingFSMState {
                     
                     Handler.GetInstance().HandleDelay(delegate(Handler.Message m) {
                         if(this.active) {
-                            GameObject lcamera = GameObjectPool.GetInstance().Find("playing_camera");
                             GameObject target = GameObjectPool.GetInstance().Find("roundgirl_camera3");
                             LookAt look = GameObjectPool.GetInstance().FindComponent<LookAt>("playing_camera");
                             look.location = target;

@@ -491,7 +491,6 @@ public class UIHandlerScoreboard : UIHandler {
     /// </summary>
     private UILabel GetScoreLabel(int refereeIndex, int playerIndex, int roundIndex) {
         List<UILabel> labels = null;
-        UILabel ret = null;
         switch (refereeIndex) {
             case 0:
                 if (playerIndex == 0) {
@@ -516,8 +515,7 @@ public class UIHandlerScoreboard : UIHandler {
                 break;
         }
 
-        ret = labels[roundIndex];
-        return ret;
+        return labels[roundIndex];
     }
 
     Color red = new Color(247f / 255, 20f / 255, 20f / 255);
