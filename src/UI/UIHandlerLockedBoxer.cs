@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Jalrinor.Events;
 using Jalrinor.Excel.Json;
 
 /// <summary>
@@ -10,9 +9,8 @@ using Jalrinor.Excel.Json;
 /// </summary>
 public class UIHandlerLockedBoxer : UIHandlerLocked<UIHandlerLockedBoxer.LockedBoxerEvent>
 {
-	public class LockedBoxerEvent : IEvent
+	public class LockedBoxerEvent : LockedEvent
 	{
-		public bool close;
 		public BoxerInfo boxerInfo;
 	}
 
@@ -24,11 +22,6 @@ public class UIHandlerLockedBoxer : UIHandlerLocked<UIHandlerLockedBoxer.LockedB
 	protected override string Character()
 	{
 		return BoxingUIEpic.CharacterName.BoxerLocked;
-	}
-
-	protected override bool Closes(LockedBoxerEvent lockedEvent)
-	{
-		return lockedEvent.close;
 	}
 
 	protected override string Unlock(LockedBoxerEvent lockedEvent)

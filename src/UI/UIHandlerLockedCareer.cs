@@ -1,5 +1,3 @@
-using System.Collections.Generic;
-using Jalrinor.Events;
 using Jalrinor.Excel.Json;
 
 /// <summary>
@@ -7,9 +5,8 @@ using Jalrinor.Excel.Json;
 /// </summary>
 public class UIHandlerLockedCareer : UIHandlerLocked<UIHandlerLockedCareer.LockedCareerEvent>
 {
-	public class LockedCareerEvent : IEvent
+	public class LockedCareerEvent : LockedEvent
 	{
-		public bool close;
 		public Career career;
 	}
 
@@ -23,19 +20,8 @@ public class UIHandlerLockedCareer : UIHandlerLocked<UIHandlerLockedCareer.Locke
 		return BoxingUIEpic.CharacterName.CareerLocked;
 	}
 
-	protected override bool Closes(LockedCareerEvent lockedEvent)
-	{
-		return lockedEvent.close;
-	}
-
 	protected override string Unlock(LockedCareerEvent lockedEvent)
 	{
-		List<Career> careers = BoxingSqlite.GetInstance().GetCareers();
-		for (int i = 1; i < careers.Count; i++) {
-			if (careers[i].No == lockedEvent.career.No) {
-				return "Win " + careers[i - 1].Name + " to unlock " + lockedEvent.career.Name;
-			}
-		}
-		return null;
+		return WinToUnlock(career => career.No == lockedEvent.career.No, lockedEvent.career.Name);
 	}
 }

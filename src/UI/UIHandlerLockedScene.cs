@@ -1,5 +1,3 @@
-using System.Collections.Generic;
-using Jalrinor.Events;
 using Jalrinor.Excel.Json;
 
 /// <summary>
@@ -7,9 +5,8 @@ using Jalrinor.Excel.Json;
 /// </summary>
 public class UIHandlerLockedScene : UIHandlerLocked<UIHandlerLockedScene.LockedSceneEvent>
 {
-	public class LockedSceneEvent : IEvent
+	public class LockedSceneEvent : LockedEvent
 	{
-		public bool close;
 		public Scene scene;
 	}
 
@@ -23,19 +20,8 @@ public class UIHandlerLockedScene : UIHandlerLocked<UIHandlerLockedScene.LockedS
 		return BoxingUIEpic.CharacterName.SceneLocked;
 	}
 
-	protected override bool Closes(LockedSceneEvent lockedEvent)
-	{
-		return lockedEvent.close;
-	}
-
 	protected override string Unlock(LockedSceneEvent lockedEvent)
 	{
-		List<Career> careers = BoxingSqlite.GetInstance().GetCareers();
-		for (int i = 1; i < careers.Count; i++) {
-			if (careers[i].Scene == lockedEvent.scene.UID) {
-				return "Win " + careers[i - 1].Name + " to unlock " + lockedEvent.scene.Name;
-			}
-		}
-		return null;
+		return WinToUnlock(career => career.Scene == lockedEvent.scene.UID, lockedEvent.scene.Name);
 	}
 }
